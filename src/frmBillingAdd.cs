@@ -5,25 +5,25 @@ using System.Data;
 using System.Linq;
 using Janus.Windows.GridEX;
 using System.Windows.Forms;
-using HI.Entity;
-using HI.Base.Goods_BLL;
-using HI.Common_BLL;
-using HI.Controls;
-using HI.Controls.MessageForms;
-using HI.EntityView;
-using HI.Enums;
-using HI.Resource;
-using HI.Static;
-using HI.Utility;
-using HI.UserControls;
-using HI.ViewEntity;
+using ALSARIA.Entity;
+using ALSARIA.Base.Goods_BLL;
+using ALSARIA.Common_BLL;
+using ALSARIA.Controls;
+using ALSARIA.Controls.MessageForms;
+using ALSARIA.EntityView;
+using ALSARIA.Enums;
+using ALSARIA.Resource;
+using ALSARIA.Static;
+using ALSARIA.Utility;
+using ALSARIA.UserControls;
+using ALSARIA.Properties_BLL;
 using System.Drawing;
 using Microsoft.EntityFrameworkCore.Storage;
 using ALSARIA.Trade.Billing_BLL;
 using ALSARIA.Trade.Billing_BLL.Models;
 using ALSARIA.Trade.Control;
-using HI.ReportGenerator;
-using HI.ReportGenerator_BLL.Models;
+using ALSARIA.ReportGenerator;
+using ALSARIA.ReportGenerator_BLL.Models;
 
 
 
@@ -79,8 +79,8 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             lstbillitem = new List<BillingItem>();
             this.ForEdit = forEdit;
           
-            this.vahedbll = new VahedBll(HI.Static.UserStatic.CurrentUser);
-            this.kalabll = new KalaBll(HI.Static.UserStatic.CurrentUser);
+            this.vahedbll = new VahedBll(ALSARIA.Static.UserStatic.CurrentUser);
+            this.kalabll = new KalaBll(ALSARIA.Static.UserStatic.CurrentUser);
 
 
 
@@ -544,14 +544,14 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             }
         }
         
-        HI.Entity.Billing myObject;
+        ALSARIA.Entity.Billing myObject;
 
         /// <summary>
         /// Setting a bill loads every control, clones its items into lstbillitem and keeps only the
         /// property rows of the property row type. Setting null resets the form to a new bill in
         /// preparation state, dated today.
         /// </summary>
-        public HI.Entity.Billing MyObject
+        public ALSARIA.Entity.Billing MyObject
         {
             get { return myObject; }
             set
@@ -747,7 +747,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             // A fresh entity replaces the loaded one and keeps only ID, Mat_ID and Guid. Every
             // other field is filled from the controls below, so child collections of the loaded
             // object are not carried over.
-            myObject = new HI.Entity.Billing()
+            myObject = new ALSARIA.Entity.Billing()
             {
                 ID = myObject != null ? myObject.ID : 0,
                 Mat_ID = myObject != null ? myObject.Mat_ID : 0,

@@ -4,6 +4,7 @@ using ALSARIA.Entity;
 using ALSARIA.Enums;
 using ALSARIA.UserControls;
 using ALSARIA.Utility;
+using MessageForms = ALSARIA.Controls.MessageForms;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -154,7 +155,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			}
 			// The connection is opened per selection change and disposed when the handler returns.
 			DomainBll domainBll = new DomainBll(base.CurrentUser);
-			using SqlConnection cnn = GetCnn();
+			using System.Data.Common.DbConnection cnn = GetCnn();
 			double? percent = ucOtherProperty1.MyOtherProperties.Percent;
 			// A missing percent yields an empty coefficient, and a missing detail domain is looked
 			// up as ID zero.

@@ -18,28 +18,28 @@ namespace ALSARIA.Trade.Billing.OperationFolder
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmBillingItemAdd));
-            this.ucToolbar = new HI.UserControls.ucToolbarProperty();
-            this.iucTafsili = new HI.UserControls.ucTafsiliProperty();
-            this.txtDescription = new HI.Controls.sTextBox();
+            this.ucToolbar = new ALSARIA.UserControls.ucToolbarProperty();
+            this.iucTafsili = new ALSARIA.UserControls.ucTafsiliProperty();
+            this.txtDescription = new ALSARIA.Controls.sTextBox();
             this.lblTedad = new System.Windows.Forms.Label();
-            this.x_txt_Tedad = new HI.Controls.sTextBox();
+            this.x_txt_Tedad = new ALSARIA.Controls.sTextBox();
             this.lblDescription = new System.Windows.Forms.Label();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.grpRowType = new System.Windows.Forms.GroupBox();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
-            this.iucKala = new HI.UserControls.ucKalaProperty();
-            this.rdbTafsili = new HI.Controls.sRadioButton();
-            this.rdbKala = new HI.Controls.sRadioButton();
-            this.txtOther = new HI.Controls.sTextBox();
-            this.rdbOther = new HI.Controls.sRadioButton();
+            this.iucKala = new ALSARIA.UserControls.ucKalaProperty();
+            this.rdbTafsili = new ALSARIA.Controls.sRadioButton();
+            this.rdbKala = new ALSARIA.Controls.sRadioButton();
+            this.txtOther = new ALSARIA.Controls.sTextBox();
+            this.rdbOther = new ALSARIA.Controls.sRadioButton();
             this.lblMablagh = new System.Windows.Forms.Label();
-            this.x_txt_Mablagh = new HI.Controls.sTextBox();
+            this.x_txt_Mablagh = new ALSARIA.Controls.sTextBox();
             this.lblMablaghTaeed = new System.Windows.Forms.Label();
             this.lblTedadTaeed = new System.Windows.Forms.Label();
-            this.x_txt_TedadTaeed = new HI.Controls.sTextBox();
-            this.x_txt_MablaghTaeed = new HI.Controls.sTextBox();
-            this.x_txt_Mablagh_Sum = new HI.Controls.sTextBox();
-            this.x_txt_MablaghTaeed_Sum = new HI.Controls.sTextBox();
+            this.x_txt_TedadTaeed = new ALSARIA.Controls.sTextBox();
+            this.x_txt_MablaghTaeed = new ALSARIA.Controls.sTextBox();
+            this.x_txt_Mablagh_Sum = new ALSARIA.Controls.sTextBox();
+            this.x_txt_MablaghTaeed_Sum = new ALSARIA.Controls.sTextBox();
             this.tableLayoutPanel1.SuspendLayout();
             this.grpRowType.SuspendLayout();
             this.tableLayoutPanel2.SuspendLayout();
@@ -82,9 +82,9 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             this.iucTafsili.MyService = null;
             this.iucTafsili.MyTafsili = null;
             this.iucTafsili.Name = "iucTafsili";
-            this.iucTafsili.NoeHesabPeriod = HI.Enums.NoeHesab.All;
-            this.iucTafsili.NoeHesabTafsili = HI.Enums.NoeHesab.All;
-            this.iucTafsili.NoeHesabTafsiliList = ((System.Collections.Generic.List<HI.Enums.NoeHesab>)(resources.GetObject("iucTafsili.NoeHesabTafsiliList")));
+            this.iucTafsili.NoeHesabPeriod = ALSARIA.Enums.NoeHesab.All;
+            this.iucTafsili.NoeHesabTafsili = ALSARIA.Enums.NoeHesab.All;
+            this.iucTafsili.NoeHesabTafsiliList = ((System.Collections.Generic.List<ALSARIA.Enums.NoeHesab>)(resources.GetObject("iucTafsili.NoeHesabTafsiliList")));
             this.iucTafsili.Pro_ID_VahedMali = 0;
             this.iucTafsili.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.iucTafsili.ShowRemind = false;
@@ -93,7 +93,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             this.iucTafsili.ToDate = 0;
             this.iucTafsili.txtText = "";
             this.iucTafsili.txtWaterMarkText = "";
-            this.iucTafsili.TafsiliChanged += new HI.UserControls.ucTafsiliProperty.delTafsiliChanged(this.iucTafsili_TafsiliChanged);
+            this.iucTafsili.TafsiliChanged += new ALSARIA.UserControls.ucTafsiliProperty.delTafsiliChanged(this.iucTafsili_TafsiliChanged);
             // 
             // txtDescription
             // 
@@ -112,7 +112,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             this.txtDescription.Size = new System.Drawing.Size(527, 61);
             this.txtDescription.TabIndex = 4;
             this.txtDescription.Tag = "";
-            this.txtDescription.ValidationCheck = HI.Controls.ValidationStates.Text;
+            this.txtDescription.ValidationCheck = ALSARIA.Controls.ValidationStates.Text;
             this.txtDescription.WaterMark = "";
             // 
             // lblTedad
@@ -143,7 +143,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             this.x_txt_Tedad.Tag = "";
             this.x_txt_Tedad.Text = "";
             this.x_txt_Tedad.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.x_txt_Tedad.ValidationCheck = HI.Controls.ValidationStates.Number;
+            this.x_txt_Tedad.ValidationCheck = ALSARIA.Controls.ValidationStates.Number;
             this.x_txt_Tedad.WaterMark = "";
             this.x_txt_Tedad.TextChanged += new System.EventHandler(this.x_txt_Tedad_TextChanged);
             // 
@@ -339,7 +339,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             this.x_txt_Mablagh.TabIndex = 3;
             this.x_txt_Mablagh.Tag = "";
             this.x_txt_Mablagh.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.x_txt_Mablagh.ValidationCheck = HI.Controls.ValidationStates.Money;
+            this.x_txt_Mablagh.ValidationCheck = ALSARIA.Controls.ValidationStates.Money;
             this.x_txt_Mablagh.WaterMark = "";
             this.x_txt_Mablagh.TextChanged += new System.EventHandler(this.x_txt_Tedad_TextChanged);
             // 
@@ -383,7 +383,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             this.x_txt_TedadTaeed.Tag = "";
             this.x_txt_TedadTaeed.Text = "";
             this.x_txt_TedadTaeed.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.x_txt_TedadTaeed.ValidationCheck = HI.Controls.ValidationStates.Number;
+            this.x_txt_TedadTaeed.ValidationCheck = ALSARIA.Controls.ValidationStates.Number;
             this.x_txt_TedadTaeed.WaterMark = "";
             this.x_txt_TedadTaeed.TextChanged += new System.EventHandler(this.x_txt_Tedad_TextChanged);
             // 
@@ -402,7 +402,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             this.x_txt_MablaghTaeed.TabIndex = 3;
             this.x_txt_MablaghTaeed.Tag = "";
             this.x_txt_MablaghTaeed.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.x_txt_MablaghTaeed.ValidationCheck = HI.Controls.ValidationStates.Money;
+            this.x_txt_MablaghTaeed.ValidationCheck = ALSARIA.Controls.ValidationStates.Money;
             this.x_txt_MablaghTaeed.WaterMark = "";
             this.x_txt_MablaghTaeed.TextChanged += new System.EventHandler(this.x_txt_Tedad_TextChanged);
             // 
@@ -422,7 +422,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             this.x_txt_Mablagh_Sum.TabIndex = 3;
             this.x_txt_Mablagh_Sum.Tag = "";
             this.x_txt_Mablagh_Sum.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.x_txt_Mablagh_Sum.ValidationCheck = HI.Controls.ValidationStates.Money;
+            this.x_txt_Mablagh_Sum.ValidationCheck = ALSARIA.Controls.ValidationStates.Money;
             this.x_txt_Mablagh_Sum.WaterMark = "";
             // 
             // x_txt_MablaghTaeed_Sum
@@ -441,7 +441,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             this.x_txt_MablaghTaeed_Sum.TabIndex = 3;
             this.x_txt_MablaghTaeed_Sum.Tag = "";
             this.x_txt_MablaghTaeed_Sum.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.x_txt_MablaghTaeed_Sum.ValidationCheck = HI.Controls.ValidationStates.Money;
+            this.x_txt_MablaghTaeed_Sum.ValidationCheck = ALSARIA.Controls.ValidationStates.Money;
             this.x_txt_MablaghTaeed_Sum.WaterMark = "";
             // 
             // frmBillingItemAdd
@@ -466,27 +466,27 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 
         #endregion
 
-        public HI.UserControls.ucToolbarProperty ucToolbar;
+        public ALSARIA.UserControls.ucToolbarProperty ucToolbar;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.Label lblDescription;
-        private HI.Controls.sTextBox x_txt_Tedad;
+        private ALSARIA.Controls.sTextBox x_txt_Tedad;
         private System.Windows.Forms.Label lblTedad;
-        private HI.Controls.sTextBox txtDescription;
-        private HI.UserControls.ucTafsiliProperty iucTafsili;
-        private HI.UserControls.ucKalaProperty iucKala;
+        private ALSARIA.Controls.sTextBox txtDescription;
+        private ALSARIA.UserControls.ucTafsiliProperty iucTafsili;
+        private ALSARIA.UserControls.ucKalaProperty iucKala;
         private System.Windows.Forms.GroupBox grpRowType;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
-        private HI.Controls.sRadioButton rdbTafsili;
-        private HI.Controls.sRadioButton rdbKala;
+        private ALSARIA.Controls.sRadioButton rdbTafsili;
+        private ALSARIA.Controls.sRadioButton rdbKala;
         private System.Windows.Forms.Label lblMablagh;
-        private HI.Controls.sTextBox x_txt_Mablagh;
-        private HI.Controls.sTextBox txtOther;
-        private HI.Controls.sRadioButton rdbOther;
+        private ALSARIA.Controls.sTextBox x_txt_Mablagh;
+        private ALSARIA.Controls.sTextBox txtOther;
+        private ALSARIA.Controls.sRadioButton rdbOther;
         private System.Windows.Forms.Label lblMablaghTaeed;
         private System.Windows.Forms.Label lblTedadTaeed;
-        private HI.Controls.sTextBox x_txt_TedadTaeed;
-        private HI.Controls.sTextBox x_txt_MablaghTaeed;
-        private HI.Controls.sTextBox x_txt_Mablagh_Sum;
-        private HI.Controls.sTextBox x_txt_MablaghTaeed_Sum;
+        private ALSARIA.Controls.sTextBox x_txt_TedadTaeed;
+        private ALSARIA.Controls.sTextBox x_txt_MablaghTaeed;
+        private ALSARIA.Controls.sTextBox x_txt_Mablagh_Sum;
+        private ALSARIA.Controls.sTextBox x_txt_MablaghTaeed_Sum;
     }
 }

@@ -1,19 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using HI.Controls;
-using HI.Controls.MessageForms;
-using HI.Entity;
-using HI.Enums;
-using ALSARIA.Trade.Base;
-using ALSARIA.Trade.Base_BLL.Tables.Import_Factor_dRep.Bll;
-using HI.UserControls;
-using HI.Utility;
-using HI.Properties_BLL;
+using ALSARIA.Controls;
+using ALSARIA.Controls.MessageForms;
+using ALSARIA.Entity;
+using ALSARIA.Enums;
+using ALSARIA.UserControls;
+using ALSARIA.Utility;
+using ALSARIA.Properties_BLL;
 
 namespace ALSARIA.Trade.Billing.OperationFolder
 {
-    public partial class frmBillingItemAdd : HI.Controls.frmBaseNew
+    public partial class frmBillingItemAdd : ALSARIA.Controls.frmBaseNew
     {
         #region Fields
 

@@ -3,19 +3,19 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using HI.Controls.MessageForms;
-using HI.Entity;
-using HI.EntityView;
+using ALSARIA.Controls.MessageForms;
+using ALSARIA.Entity;
+using ALSARIA.EntityView;
 using ALSARIA.Trade.Base_BLL.Models;
 using ALSARIA.Trade.Billing_BLL;
 using ALSARIA.Trade.Billing_BLL.Models;
 
 namespace ALSARIA.Trade.Billing.OperationFolder
 {
-	public class frmBillingView : HI.Controls.frmBaseView
+	public class frmBillingView : ALSARIA.Controls.frmBaseView
 	{
-		private System.Data.SqlClient.SqlConnection _connection;
-		private HI.Entity.HesabdariDBDataContext _db;
+		private System.Data.Common.DbConnection _connection;
+		private ALSARIA.Entity.HesabdariDBDataContext _db;
 		private List<BillingView> _billings;
 		#region Constructor
 		public frmBillingView(bool forSearch)
@@ -28,43 +28,43 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			components = null;
 			#endregion
 			InitializeComponent();
-			var voucherButtons = new List<HI.UserControls.ToolbarButton>();
-			voucherButtons.Add(new HI.UserControls.ToolbarButton() { Type = UserControls.ButtonType.Issue, Shortcut = "", Click = btnIssueVoucher_Click });
-			voucherButtons.Add(new HI.UserControls.ToolbarButton() { Type = UserControls.ButtonType.DeleteIssue, Shortcut = "", Click = btnDeleteVoucher_Click });
-			voucherButtons.Add(new HI.UserControls.ToolbarButton() { Type = UserControls.ButtonType.ViewIssue, Shortcut = "", Click = btnViewVoucher_Click });
-			var toolbarButtons = new List<HI.UserControls.ToolbarButton>();
-			toolbarButtons.Add(new HI.UserControls.ToolbarButton() { Type = UserControls.ButtonType.Add, Click = btnAdd_Click, Shortcut = StringTable.Get(0) });
-			toolbarButtons.Add(new HI.UserControls.ToolbarButton() { Type = UserControls.ButtonType.Edit, Click = btnEdit_Click, Shortcut = StringTable.Get(4444) });
-			toolbarButtons.Add(new HI.UserControls.ToolbarButton() { Type = UserControls.ButtonType.Delete, Click = btnDelete_Click, Shortcut = StringTable.Get(4452) });
-			toolbarButtons.Add(new HI.UserControls.ToolbarButton() { Type = UserControls.ButtonType.Refresh, Click = btnRefresh_Click, Shortcut = StringTable.Get(2314) });
-			toolbarButtons.Add(new HI.UserControls.ToolbarButton() { Type = UserControls.ButtonType.Print, Click = btnPrint_Click, Shortcut = StringTable.Get(8) });
-			toolbarButtons.Add(new HI.UserControls.ToolbarButton() { Type = UserControls.ButtonType.Select, Click = btnSelect_Click });
+			var voucherButtons = new List<ALSARIA.UserControls.ToolbarButton>();
+			voucherButtons.Add(new ALSARIA.UserControls.ToolbarButton() { Type = UserControls.ButtonType.Issue, Shortcut = "", Click = btnIssueVoucher_Click });
+			voucherButtons.Add(new ALSARIA.UserControls.ToolbarButton() { Type = UserControls.ButtonType.DeleteIssue, Shortcut = "", Click = btnDeleteVoucher_Click });
+			voucherButtons.Add(new ALSARIA.UserControls.ToolbarButton() { Type = UserControls.ButtonType.ViewIssue, Shortcut = "", Click = btnViewVoucher_Click });
+			var toolbarButtons = new List<ALSARIA.UserControls.ToolbarButton>();
+			toolbarButtons.Add(new ALSARIA.UserControls.ToolbarButton() { Type = UserControls.ButtonType.Add, Click = btnAdd_Click, Shortcut = StringTable.Get(0) });
+			toolbarButtons.Add(new ALSARIA.UserControls.ToolbarButton() { Type = UserControls.ButtonType.Edit, Click = btnEdit_Click, Shortcut = StringTable.Get(4444) });
+			toolbarButtons.Add(new ALSARIA.UserControls.ToolbarButton() { Type = UserControls.ButtonType.Delete, Click = btnDelete_Click, Shortcut = StringTable.Get(4452) });
+			toolbarButtons.Add(new ALSARIA.UserControls.ToolbarButton() { Type = UserControls.ButtonType.Refresh, Click = btnRefresh_Click, Shortcut = StringTable.Get(2314) });
+			toolbarButtons.Add(new ALSARIA.UserControls.ToolbarButton() { Type = UserControls.ButtonType.Print, Click = btnPrint_Click, Shortcut = StringTable.Get(8) });
+			toolbarButtons.Add(new ALSARIA.UserControls.ToolbarButton() { Type = UserControls.ButtonType.Select, Click = btnSelect_Click });
 			// The voucher menu is added only when the Finance system is active. Without it, the
 			// issue, delete and view voucher handlers are unreachable from the toolbar.
-			if (IsActiveSystem(HI.Enums.SystemsType.Finance))
-				toolbarButtons.Add(new HI.UserControls.ToolbarButton() { Type = UserControls.ButtonType.Options, LstChild = voucherButtons });
+			if (IsActiveSystem(ALSARIA.Enums.SystemsType.Finance))
+				toolbarButtons.Add(new ALSARIA.UserControls.ToolbarButton() { Type = UserControls.ButtonType.Options, LstChild = voucherButtons });
 			toolbar.Init(toolbarButtons, true, "");
             #region DataGridView
-            var columns = new List<HI.EntityView.IntializeGrid>();
-			columns.Add(new HI.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(2798), NameFarsiCol = "کد" });
-			columns.Add(new HI.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4484), NameFarsiCol = "شماره صورتحساب" });
-			columns.Add(new HI.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4496), NameFarsiCol = "نام سالیانه" });
-			columns.Add(new HI.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4526), NameFarsiCol = "نام دوره" });
-			columns.Add(new HI.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4556), NameFarsiCol = "شماره مشترک" });
-			columns.Add(new HI.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4588), NameFarsiCol = "نام" });
-			columns.Add(new HI.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4642), NameFarsiCol = "واحد" });
-			columns.Add(new HI.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4694), NameFarsiCol = "مبلغ بستانکار" });
-			columns.Add(new HI.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4736), NameFarsiCol = "اصل صورتحساب" });
-			columns.Add(new HI.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4750), NameFarsiCol = "تاریخ صورتحساب", ColumnFormat = "0000/00/00" });
+            var columns = new List<ALSARIA.EntityView.IntializeGrid>();
+			columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(2798), NameFarsiCol = "کد" });
+			columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4484), NameFarsiCol = "شماره صورتحساب" });
+			columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4496), NameFarsiCol = "نام سالیانه" });
+			columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4526), NameFarsiCol = "نام دوره" });
+			columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4556), NameFarsiCol = "شماره مشترک" });
+			columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4588), NameFarsiCol = "نام" });
+			columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4642), NameFarsiCol = "واحد" });
+			columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4694), NameFarsiCol = "مبلغ بستانکار" });
+			columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4736), NameFarsiCol = "اصل صورتحساب" });
+			columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4750), NameFarsiCol = "تاریخ صورتحساب", ColumnFormat = "0000/00/00" });
 			// Columns marked SumCol are totalled in the grid's total row.
-			columns.Add(new HI.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(162), NameFarsiCol = "مبلغ", SumCol = true });
-			columns.Add(new HI.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(284), NameFarsiCol = "مالیات بر ارزش افزوده", SumCol = true });
-			columns.Add(new HI.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4862), NameFarsiCol = "مبلغ قابل پرداخت", SumCol = true });
-			columns.Add(new HI.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4908), NameFarsiCol = "مانده بدهکار", SumCol = true });
-			columns.Add(new HI.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4954), NameFarsiCol = "مانده بستانکار", SumCol = true });
-			columns.Add(new HI.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(5002), NameFarsiCol = "شرح آغاز دوره" });
-            columns.Add(new HI.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(5038), NameFarsiCol = "شرح پایان دوره" });
-            columns.Add(new HI.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(5080), NameFarsiCol = "توضیحات" });	
+			columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(162), NameFarsiCol = "مبلغ", SumCol = true });
+			columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(284), NameFarsiCol = "مالیات بر ارزش افزوده", SumCol = true });
+			columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4862), NameFarsiCol = "مبلغ قابل پرداخت", SumCol = true });
+			columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4908), NameFarsiCol = "مانده بدهکار", SumCol = true });
+			columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(4954), NameFarsiCol = "مانده بستانکار", SumCol = true });
+			columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(5002), NameFarsiCol = "شرح آغاز دوره" });
+            columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(5038), NameFarsiCol = "شرح پایان دوره" });
+            columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(5080), NameFarsiCol = "توضیحات" });	
 
 			// Every column starts at the same width of 100.
 			foreach (var item in columns)
@@ -91,11 +91,11 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			// edit otherwise.
 			if (ForSearch)
 			{
-				toolbar.Button(HI.UserControls.ButtonType.Select).PerformClick();
+				toolbar.Button(ALSARIA.UserControls.ButtonType.Select).PerformClick();
 			}
 			else
 			{
-				toolbar.Button(HI.UserControls.ButtonType.Edit).PerformClick();
+				toolbar.Button(ALSARIA.UserControls.ButtonType.Edit).PerformClick();
 			}
 		}
 		#endregion
@@ -125,7 +125,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			var billingBll = new BillingBll(CurrentUser);
 			// Each filter goes in as a one-element list, and the fourth filter as an empty list.
 			// Dates of 0 are passed when no valid date was read.
-			_billings = billingBll.GetAllView(new List<int> { HI.Utility.Types.ToInt(ucFinanceCycle.SelectedValue) }, new List<int> { HI.Utility.Types.ToInt(ucOrganization.SelectedValue) }, new List<int> { ucUser.SelectedValue }, new List<int> {}, fromDate, toDate, _connection);
+			_billings = billingBll.GetAllView(new List<int> { ALSARIA.Utility.Types.ToInt(ucFinanceCycle.SelectedValue) }, new List<int> { ALSARIA.Utility.Types.ToInt(ucOrganization.SelectedValue) }, new List<int> { ucUser.SelectedValue }, new List<int> {}, fromDate, toDate, _connection);
 			// A null result becomes an empty list, so the grid is always bound to a list and later
 			// reads of _billings never see null.
 			if (_billings == null)
@@ -148,7 +148,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			CheckMahdoodiat();
 			// The Select button is both shown and enabled only when the form was opened for
 			// search.
-			toolbar.Button(HI.UserControls.ButtonType.Select).Visible = toolbar.Button(HI.UserControls.ButtonType.Select).Enabled = ForSearch;
+			toolbar.Button(ALSARIA.UserControls.ButtonType.Select).Visible = toolbar.Button(ALSARIA.UserControls.ButtonType.Select).Enabled = ForSearch;
 		}
 
 		#region Toolbar Click Events
@@ -163,7 +163,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			if (grid.CurrentRow() == null) return;
 			// The record is identified by the value in the "کد" column. Edit, delete, issue and
 			// select all read the same column.
-			var editForm = new frmBillingAdd(true, HI.Utility.Types.ToInt(grid.GetCurrentCode("کد")));
+			var editForm = new frmBillingAdd(true, ALSARIA.Utility.Types.ToInt(grid.GetCurrentCode("کد")));
 			// A reload also happens when the edit form reports Changed, even if it was closed
 			// without OK.
 			if (editForm.ShowDialog() == System.Windows.Forms.DialogResult.OK || editForm.Changed)
@@ -172,8 +172,8 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 		private void btnDelete_Click(object sender, System.EventArgs e)
 		{
 			if (grid.CurrentRow() == null) return;
-			if (HI.Controls.MessageForms.YesNoMessage.ShowMessage("آیا از حذف رکورد جاری اطمینان دارید؟") != System.Windows.Forms.DialogResult.Yes) return;
-			var id = HI.Utility.Types.ToInt(grid.GetCurrentCode("کد"));
+			if (ALSARIA.Controls.MessageForms.YesNoMessage.ShowMessage("آیا از حذف رکورد جاری اطمینان دارید؟") != System.Windows.Forms.DialogResult.Yes) return;
+			var id = ALSARIA.Utility.Types.ToInt(grid.GetCurrentCode("کد"));
 			var billingBll = new ALSARIA.Trade.Billing_BLL.BillingBll(CurrentUser);
 
 			// The delete runs in a transaction on the form's shared context. It is committed only
@@ -188,14 +188,14 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 					else
 					{
 						transaction.Rollback();
-						HI.Controls.MessageForms.OkErrorMessage.ShowMessage(billingBll.LastOperationResult);
+						ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(billingBll.LastOperationResult);
 						return;
 					}
 				}
 				catch (Exception ex)
 				{
 					transaction.Rollback();
-					HI.Controls.MessageForms.OkErrorMessage.ShowMessage(ex);
+					ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex);
 					return;
 				}
 				// The refresh runs only after a successful commit. Both failure paths return
@@ -222,28 +222,28 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 				// here, so the F-key branches below never see Enter.
 				if (grid.DG.Focused)
 					if (ForSearch)
-						toolbar.Button(HI.UserControls.ButtonType.Select).PerformClick();
+						toolbar.Button(ALSARIA.UserControls.ButtonType.Select).PerformClick();
 					else
-						toolbar.Button(HI.UserControls.ButtonType.Edit).PerformClick();
+						toolbar.Button(ALSARIA.UserControls.ButtonType.Edit).PerformClick();
 				return;
 			}
 			else if ((e.KeyCode == Keys.F7) && ForSearch)
-				toolbar.Button(HI.UserControls.ButtonType.Select).PerformClick();
+				toolbar.Button(ALSARIA.UserControls.ButtonType.Select).PerformClick();
 			else if (e.KeyCode == Keys.Delete && grid.DG.Focused)
-				toolbar.Button(HI.UserControls.ButtonType.Delete).PerformClick();
+				toolbar.Button(ALSARIA.UserControls.ButtonType.Delete).PerformClick();
 			else if (e.KeyCode == Keys.F2)
-				toolbar.Button(HI.UserControls.ButtonType.Add).PerformClick();
+				toolbar.Button(ALSARIA.UserControls.ButtonType.Add).PerformClick();
 			else if (e.KeyCode == Keys.F3)
-				toolbar.Button(HI.UserControls.ButtonType.Edit).PerformClick();
+				toolbar.Button(ALSARIA.UserControls.ButtonType.Edit).PerformClick();
 			else if (e.KeyCode == Keys.F5)
-				toolbar.Button(HI.UserControls.ButtonType.Refresh).PerformClick();
+				toolbar.Button(ALSARIA.UserControls.ButtonType.Refresh).PerformClick();
 			#endregion
 		}
 		private void btnSelect_Click(object sender, System.EventArgs e)
 		{
 			// With no current row, the caller gets 0 for the ID and an empty string for the code,
 			// while the dialog still closes with OK.
-			CurrentID = grid.CurrentRow() != null ? HI.Utility.Types.ToInt(grid.GetCurrentCode("کد").ToString()) : 0;
+			CurrentID = grid.CurrentRow() != null ? ALSARIA.Utility.Types.ToInt(grid.GetCurrentCode("کد").ToString()) : 0;
 			CurrentCode = grid.CurrentRow() != null ? grid.GetCurrentCode("شماره صورتحساب").ToString() : "";
 			DialogResult = DialogResult.OK;
 			Close();
@@ -252,7 +252,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 		{
 			// The first load of data happens here, after the form is shown, by clicking Refresh.
 			// Load only applies restrictions and the Select button state.
-			toolbar.Button(HI.UserControls.ButtonType.Refresh).PerformClick();
+			toolbar.Button(ALSARIA.UserControls.ButtonType.Refresh).PerformClick();
 		}
 
 
@@ -275,12 +275,12 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 		private void btnDeleteVoucher_Click(object sender, System.EventArgs e)
 		{
 			if (grid.CurrentRow() == null) return;
-			var voucherNo = HI.Utility.Types.ToInt(grid.GetCurrentCode("شماره سند"));
+			var voucherNo = ALSARIA.Utility.Types.ToInt(grid.GetCurrentCode("شماره سند"));
 			// A value of 0 or below from ToInt is treated as "no voucher issued", and the user is
 			// told so instead of calling the voucher routine.
 			if (voucherNo <= 0)
 			{
-				HI.Controls.MessageForms.OkErrorMessage.ShowMessage("سند حسابداری برای این رکورد صادر نشده است");
+				ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage("سند حسابداری برای این رکورد صادر نشده است");
 				return;
 			}
 			if (DeleteVoucher(voucherNo) == System.Windows.Forms.DialogResult.OK)
@@ -290,11 +290,11 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 		private void btnViewVoucher_Click(object sender, System.EventArgs e)
 		{
 			if (grid.CurrentRow() == null) return;
-			var voucherNo = HI.Utility.Types.ToInt(grid.GetCurrentCode("شماره سند"));
+			var voucherNo = ALSARIA.Utility.Types.ToInt(grid.GetCurrentCode("شماره سند"));
 			// This uses the same "no voucher" rule as deleting a voucher.
 			if (voucherNo <= 0)
 			{
-				HI.Controls.MessageForms.OkErrorMessage.ShowMessage("سند حسابداری برای این رکورد صادر نشده است");
+				ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage("سند حسابداری برای این رکورد صادر نشده است");
 				return;
 			}
 			ViewVoucher(voucherNo);
@@ -303,7 +303,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 		private void btnIssueVoucher_Click(object sender, System.EventArgs e)
 		{
 			if (grid.CurrentRow() == null) return;
-			var id = HI.Utility.Types.ToInt(grid.GetCurrentCode("کد"));
+			var id = ALSARIA.Utility.Types.ToInt(grid.GetCurrentCode("کد"));
 			var billingBll = new ALSARIA.Trade.Billing_BLL.BillingBll(CurrentUser);
 			// Voucher issuing uses its own short-lived context, disposed at the end of the block,
 			// rather than the form's shared _db.
@@ -318,7 +318,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 				}
 				catch (Exception ex)
 				{
-					HI.Controls.MessageForms.OkErrorMessage.ShowMessage(ex);
+					ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex);
 				}
 			}
 		}
@@ -352,19 +352,19 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			parameters.Add("تا تاریخ", toDate);
          // The report prints the rows as the grid currently holds them, not the _billings list.
          var rows = grid.GetDataRows<BillingView>();
-			var reportSetting = new HI.ReportGenerator_BLL.Models.ReportSettingModelView { LstParam = parameters, ReportType = HI.Enums.ReportType.Billing_Billing };
-			reportSetting.Details = new List<HI.ReportGenerator_BLL.Models.ReportSettingDetailModelView>() { 
-				new HI.ReportGenerator_BLL.Models.ReportSettingDetailModelView{ 
+			var reportSetting = new ALSARIA.ReportGenerator_BLL.Models.ReportSettingModelView { LstParam = parameters, ReportType = ALSARIA.Enums.ReportType.Billing_Billing };
+			reportSetting.Details = new List<ALSARIA.ReportGenerator_BLL.Models.ReportSettingDetailModelView>() { 
+				new ALSARIA.ReportGenerator_BLL.Models.ReportSettingDetailModelView{ 
 					DataSourceName = "BillingView",
                LstData = rows, 
 					StructType=typeof(ALSARIA.Trade.Billing_BLL.Models.BillingView) 
 				} 
 			};
-			var selectReport = new HI.ReportGenerator.FrmSelectReport(reportSetting.ReportType, reportSetting);
+			var selectReport = new ALSARIA.ReportGenerator.FrmSelectReport(reportSetting.ReportType, reportSetting);
 			if (selectReport.ShowDialog() != DialogResult.OK)
 				return;
 			var selectedId = selectReport.SelectedId;
-			var preview = new HI.ReportGenerator.FrmReportPreview(selectedId, reportSetting);
+			var preview = new ALSARIA.ReportGenerator.FrmReportPreview(selectedId, reportSetting);
 			preview.ShowDialog();
 			#endregion
 		}
@@ -386,19 +386,19 @@ namespace ALSARIA.Trade.Billing.OperationFolder
         private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.toolbar = new HI.UserControls.ucToolbarProperty();
+			this.toolbar = new ALSARIA.UserControls.ucToolbarProperty();
 			this.tlpMain = new System.Windows.Forms.TableLayoutPanel();
-			this.ucFinanceCycle = new HI.UserControls.ucFinance_CycleProperty();
-			this.ucOrganization = new HI.UserControls.ucOrganizationProperty();
-			this.grid = new HI.UserControls.ucGridJanusProperty();
-			this.ucUser = new HI.UserControls.ucKarbaranProperty();
+			this.ucFinanceCycle = new ALSARIA.UserControls.ucFinance_CycleProperty();
+			this.ucOrganization = new ALSARIA.UserControls.ucOrganizationProperty();
+			this.grid = new ALSARIA.UserControls.ucGridJanusProperty();
+			this.ucUser = new ALSARIA.UserControls.ucKarbaranProperty();
 			this.tlpDate = new System.Windows.Forms.TableLayoutPanel();
 			this.lblDateFrom = new System.Windows.Forms.Label();
-			this.chkAllDates = new HI.Controls.sCheckBox();
-			this.dateFrom = new HI.UserControls.ucDate();
-			this.dateTo = new HI.UserControls.ucDate();
+			this.chkAllDates = new ALSARIA.Controls.sCheckBox();
+			this.dateFrom = new ALSARIA.UserControls.ucDate();
+			this.dateTo = new ALSARIA.UserControls.ucDate();
 			this.tlpStatus = new System.Windows.Forms.TableLayoutPanel();
-			this.cmbStatus = new HI.Controls.sComboBox();
+			this.cmbStatus = new ALSARIA.Controls.sComboBox();
 			this.tlpMain.SuspendLayout();
 			this.tlpDate.SuspendLayout();
 			this.SuspendLayout();
@@ -643,19 +643,19 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 		}
 
 		private System.ComponentModel.IContainer components;
-		private HI.UserControls.ucToolbarProperty toolbar;
+		private ALSARIA.UserControls.ucToolbarProperty toolbar;
 		private System.Windows.Forms.TableLayoutPanel tlpMain;
-		private HI.UserControls.ucFinance_CycleProperty ucFinanceCycle;
-		private HI.UserControls.ucOrganizationProperty ucOrganization;
-        private HI.UserControls.ucGridJanusProperty grid;
-		private HI.UserControls.ucKarbaranProperty ucUser;
+		private ALSARIA.UserControls.ucFinance_CycleProperty ucFinanceCycle;
+		private ALSARIA.UserControls.ucOrganizationProperty ucOrganization;
+        private ALSARIA.UserControls.ucGridJanusProperty grid;
+		private ALSARIA.UserControls.ucKarbaranProperty ucUser;
 		private System.Windows.Forms.TableLayoutPanel tlpDate;
 		private System.Windows.Forms.Label lblDateFrom;
-		private HI.Controls.sCheckBox chkAllDates;
-		private HI.UserControls.ucDate dateFrom;
-		private HI.UserControls.ucDate dateTo;
+		private ALSARIA.Controls.sCheckBox chkAllDates;
+		private ALSARIA.UserControls.ucDate dateFrom;
+		private ALSARIA.UserControls.ucDate dateTo;
 		private System.Windows.Forms.TableLayoutPanel tlpStatus;
-		private HI.Controls.sComboBox cmbStatus;
+		private ALSARIA.Controls.sComboBox cmbStatus;
 		#endregion
 	}
 }

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using HI.Controls;
-using HI.EntityView;
-using HI.Enums;
+using ALSARIA.Controls;
+using ALSARIA.EntityView;
+using ALSARIA.Enums;
 using ALSARIA.Trade.Billing_BLL;
 using ALSARIA.Trade.Billing_BLL.Models;
-using HI.UserControls;
+using ALSARIA.UserControls;
 
 namespace ALSARIA.Trade.Billing.OperationFolder
 {
@@ -83,12 +83,12 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             var lstEntityForGridTiles = new List<IntializeGrid>
             {
                 new IntializeGrid {NameEnglishCol = "Selected", NameFarsiCol = @"انتخاب", CanEdit = true, ColumnType = JanusColumnType.CheckBox},
-                new IntializeGrid {NameEnglishCol = "KalaName", NameFarsiCol = @"کالا"},
+                new IntializeGrid {NameEnglishCol = "Title", NameFarsiCol = @"کالا"},
                 new IntializeGrid {NameEnglishCol = "MomentConstructionCode", NameFarsiCol = @"کد مقطع"},
                 new IntializeGrid {NameEnglishCol = "ProjectCode", NameFarsiCol = @"کد پروژه"},
                 new IntializeGrid {NameEnglishCol = "ContractCode", NameFarsiCol = @"کد قرارداد"},
-                new IntializeGrid {NameEnglishCol = "Metre", NameFarsiCol = @"متراژ"},
-                new IntializeGrid {NameEnglishCol = "PricePerMetre", NameFarsiCol = @"قیمت هر متر", ColumnFormat = "C0"}
+                new IntializeGrid {NameEnglishCol = "Quantity", NameFarsiCol = @"متراژ"},
+                new IntializeGrid {NameEnglishCol = "Price", NameFarsiCol = @"قیمت هر متر", ColumnFormat = "C0"}
             };
             foreach (var col in lstEntityForGridTiles)
             {
@@ -139,7 +139,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
                 }
                 catch (Exception ex)
                 {
-                    HI.Controls.MessageForms.OkErrorMessage.ShowMessage(ex);
+                    ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage(ex);
                     lstAllItems = new List<ContractItemsSelector>();
                 }
             }
@@ -157,7 +157,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             _lstSelectedItems = ucGridJanusProperty1.GetDataRows<ContractItemsSelector>().Where(a => a.Selected).ToList();
             if (lstSelectedItems.Count == 0)
             {
-                HI.Controls.MessageForms.OkErrorMessage.ShowMessage("هیچ رکوردی انتخاب نشده است");
+                ALSARIA.Controls.MessageForms.OkErrorMessage.ShowMessage("هیچ رکوردی انتخاب نشده است");
                 return;
             }
             DialogResult = DialogResult.OK;
@@ -197,8 +197,8 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 
         private void InitializeComponent()
         {
-            this.ucToolbarProperty1 = new HI.UserControls.ucToolbarProperty();
-            this.ucGridJanusProperty1 = new HI.UserControls.ucGridJanusProperty();
+            this.ucToolbarProperty1 = new ALSARIA.UserControls.ucToolbarProperty();
+            this.ucGridJanusProperty1 = new ALSARIA.UserControls.ucGridJanusProperty();
             this.SuspendLayout();
             // 
             // ucToolbarProperty1

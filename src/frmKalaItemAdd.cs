@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using HI.Controls;
-using HI.Controls.MessageForms;
-using HI.Static;
-using HI.UserControls;
+using ALSARIA.Controls;
+using ALSARIA.Controls.MessageForms;
+using ALSARIA.Static;
+using ALSARIA.UserControls;
 
 namespace ALSARIA.Trade.Billing.OperationFolder
 {
@@ -123,7 +123,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 
         private void InitializeComponent()
         {
-            this.ucToolbarProperty1 = new HI.UserControls.ucToolbarProperty();
+            this.ucToolbarProperty1 = new ALSARIA.UserControls.ucToolbarProperty();
             this.SuspendLayout();
             // 
             // ucToolbarProperty1

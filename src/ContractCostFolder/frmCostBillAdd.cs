@@ -116,45 +116,45 @@ namespace ALSARIA.Trade.Billing.OperationFolder.ContractCostFolder
             {
                 new IntializeGrid
                 {
-                    NameEnglishCol = "Row_Number",
+                    NameEnglishCol = "RowNumber",
                     NameFarsiCol = "ردیف",
                 },
                 new IntializeGrid
                 {
-                    NameEnglishCol = "FullCode",
+                    NameEnglishCol = "Kal_Code",
                     NameFarsiCol = "کد کالا"
                 },
                 new IntializeGrid
                 {
-                    NameEnglishCol = "Title",
+                    NameEnglishCol = "Kal_Title",
                     NameFarsiCol = "عنوان",
                 },
                 new IntializeGrid
                 {
-                    NameEnglishCol = "Tedad",
+                    NameEnglishCol = "Quantity",
                     NameFarsiCol = "تعداد",
                 },
                 new IntializeGrid
                 {
-                    NameEnglishCol = "Mablagh",
+                    NameEnglishCol = "Price",
                     NameFarsiCol = "قیمت",
                     SumCol = true
                 },
                 new IntializeGrid
                 {
-                    NameEnglishCol = "Price",
+                    NameEnglishCol = "Sum",
                     NameFarsiCol = "مبلغ",
                     ColumnFormat = "N0"
                 },
                 new IntializeGrid
                 {
-                    NameEnglishCol = "Sharh",
+                    NameEnglishCol = "Description",
                     NameFarsiCol = "شرح",
                     SumCol = true
                 },
                 new IntializeGrid
                 {
-                    NameEnglishCol = "TafsiliKhadamat",
+                    NameEnglishCol = "Taf_Code_Hazineh",
                     NameFarsiCol = "شماره حسابداری خدمت"
                 },
 

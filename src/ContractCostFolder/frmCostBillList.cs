@@ -7,10 +7,9 @@ using ALSARIA.Controls.MessageForms;
 using ALSARIA.Entity;
 using ALSARIA.EntityView;
 using ALSARIA.Enums;
-using ALSARIA.ReportGenerator_BLL;
+using ALSARIA.ReportGenerator_BLL.Models;
 using ALSARIA.Resource;
 using ALSARIA.Static;
-using ALSARIA.Trade.Base;
 using ALSARIA.Trade.Base_BLL;
 using ALSARIA.Trade.Billing_BLL;
 using ALSARIA.Trade.Billing_BLL.Models;
@@ -219,8 +218,24 @@ namespace ALSARIA.Trade.Billing.OperationFolder.ContractCostFolder
             PrintList(true);
         }
 
+        /// <summary>
+        /// Prints the rows as the list currently shows them, with the date range as parameters.
+        /// </summary>
         private void PrintList(bool preview)
         {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("از تاریخ", chkDate.Checked ? ucDateFrom.GetIntegerDate() : 0);
+            parameters.Add("تا تاریخ", chkDate.Checked ? ucDateTo.GetIntegerDate() : 0);
+            var reportSetting = new ReportSettingModelView { LstParam = parameters, ReportType = ReportType.CostBill };
+            reportSetting.Details = new List<ReportSettingDetailModelView>()
+            {
+                new ReportSettingDetailModelView { DataSourceName = "CostBillView", LstData = lstSearch, StructType = typeof(CostBillView) }
+            };
+            var selectReport = new ReportGenerator.FrmSelectReport(reportSetting.ReportType, reportSetting);
+            if (selectReport.ShowDialog() != DialogResult.OK)
+                return;
+            var previewForm = new ReportGenerator.FrmReportPreview(selectReport.SelectedId, reportSetting);
+            previewForm.ShowDialog();
         }
 
         private void ucGridJanusProperty1_SelectionChanged(object sender, EventArgs e)
