@@ -102,7 +102,9 @@ namespace Billing.Tests
                 modal.DialogResult = DialogResult.Cancel;
                 return;
             }
-            _steps.Dequeue()(modal);
+            // Run outside the tick, so the timer goes on answering dialogs that this step opens.
+            var step = _steps.Dequeue();
+            modal.BeginInvoke(new Action(() => step(modal)));
         }
 
         /// <summary>The form's type, title and text fields (a message box keeps its text in one).</summary>
