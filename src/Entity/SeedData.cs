@@ -57,23 +57,25 @@ namespace ALSARIA.Entity
                 new OtherProperty { Code = 4, Title = "دستمزد روزانه", Price = 500000, Taf_ID = worker.ID, Noe = (int)NoeRadifProperties.fCommand });
             db.SaveChanges();
 
-            db.Contracts.Add(new Contract
+            var contract = new Contract { Code = 1, Title = "قرارداد احداث ساختمان" };
+            db.Contracts.Add(contract);
+            db.SaveChanges();
+            // one at a time, so that the items keep the order in which they are listed
+            foreach (var item in new[]
             {
-                Code = 1,
-                Title = "قرارداد احداث ساختمان",
-                ContractItems = new List<ContractItem>
-                {
-                    new ContractItem { Dom_ID_Service = (int)Enums.Enums.ContractItemTypeMaterial, Reference_ID = kalas[0].ID, Title = kalas[0].Name, Quantity = 10, Price = 150000, ProjectCode = "P-01", SectionCode = "S-01" },
-                    new ContractItem { Dom_ID_Service = (int)Enums.Enums.ContractItemTypeMaterial, Reference_ID = kalas[1].ID, Title = kalas[1].Name, Quantity = 5, Price = 300000, ProjectCode = "P-01", SectionCode = "S-02" },
-                    new ContractItem { Dom_ID_Service = (int)Enums.Enums.ContractItemeTypePostItem, Reference_ID = worker.ID, Title = worker.Title, Quantity = 2, Price = 500000, ProjectCode = "P-01", SectionCode = "S-03" },
-                },
-                ContractProperties = new List<ContractProperty>
-                {
-                    new ContractProperty { Pro_ID = tax.ID, Dom_ID = (int)Enums.Enums.ContractNeshanExtraOrDiscounts, Value = 9 },
-                    new ContractProperty { Pro_ID = insurance.ID, Dom_ID = (int)Enums.Enums.ContractNeshanExtraOrDiscounts, Value = 5 },
-                },
-            });
-            db.Contracts.Add(new Contract { Code = 2, Title = "قرارداد خدمات نگهداری", ContractItems = new List<ContractItem>(), ContractProperties = new List<ContractProperty>() });
+                new ContractItem { Dom_ID_Service = (int)Enums.Enums.ContractItemTypeMaterial, Reference_ID = kalas[0].ID, Title = kalas[0].Name, Quantity = 10, Price = 150000, ProjectCode = "P-01", SectionCode = "S-01" },
+                new ContractItem { Dom_ID_Service = (int)Enums.Enums.ContractItemTypeMaterial, Reference_ID = kalas[1].ID, Title = kalas[1].Name, Quantity = 5, Price = 300000, ProjectCode = "P-01", SectionCode = "S-02" },
+                new ContractItem { Dom_ID_Service = (int)Enums.Enums.ContractItemeTypePostItem, Reference_ID = worker.ID, Title = worker.Title, Quantity = 2, Price = 500000, ProjectCode = "P-01", SectionCode = "S-03" },
+            })
+            {
+                item.Con_ID = contract.ID;
+                db.ContractItems.Add(item);
+                db.SaveChanges();
+            }
+            db.ContractProperties.AddRange(
+                new ContractProperty { Con_ID = contract.ID, Pro_ID = tax.ID, Dom_ID = (int)Enums.Enums.ContractNeshanExtraOrDiscounts, Value = 9 },
+                new ContractProperty { Con_ID = contract.ID, Pro_ID = insurance.ID, Dom_ID = (int)Enums.Enums.ContractNeshanExtraOrDiscounts, Value = 5 });
+            db.Contracts.Add(new Contract { Code = 2, Title = "قرارداد خدمات نگهداری" });
 
             db.Reports.AddRange(
                 new Report { ReportType = (int)ReportType.Billing, Title = "چاپ صورتحساب", SqlText = "SELECT b.Code AS [شماره], b.Tarikh AS [تاریخ], i.Title AS [شرح], i.QuantityConfirm AS [تعداد], i.PriceConfirm AS [مبلغ] FROM Billings b JOIN BillingItems i ON i.Bil_ID = b.ID WHERE b.ID = @ID" },

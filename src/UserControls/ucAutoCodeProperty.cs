@@ -50,8 +50,7 @@ namespace ALSARIA.UserControls
             chkAutoCode = new sCheckBox { Dock = DockStyle.Right, Width = 70, Text = "خودکار", Checked = true, Name = "chkAutoCode" };
             chkAutoCode.CheckedChanged += (s, e) => txtCode.ReadOnly = chkAutoCode.Checked;
 
-            btnEdit = SmallButton("btnEdit", "", "ویرایش کد");
-            btnEdit.Image = Glyph(false);
+            btnEdit = SmallButton("btnEdit", "…", "ویرایش کد");
             btnEdit.Click += (s, e) =>
             {
                 chkAutoCode.Checked = false;
@@ -59,8 +58,7 @@ namespace ALSARIA.UserControls
                 txtCode.Focus();
                 btnEditClicked?.Invoke(this, e);
             };
-            btnDelete = SmallButton("btnDelete", "", "حذف");
-            btnDelete.Image = Glyph(true);
+            btnDelete = SmallButton("btnDelete", "×", "حذف");
             btnDelete.Click += (s, e) => btnDeleteClicked?.Invoke(this, e);
 
             pnlOther = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = Padding.Empty, Name = "pnlOther" };
@@ -167,54 +165,10 @@ namespace ALSARIA.UserControls
             }
         }
 
-        /// <summary>
-        /// Clicks the edit button. Unlike Button.PerformClick, works while the form is not shown
-        /// (WinForms ignores PerformClick on a control that can't be selected).
-        /// </summary>
-        public void PerformEditClick() => ClickIfEnabled(btnEdit);
-
-        public void PerformDeleteClick() => ClickIfEnabled(btnDelete);
-
-        /// <summary>Clicks the extra button made from the index-th entry given to <see cref="Init"/>.</summary>
-        public void PerformOtherClick(int index) => ClickIfEnabled(OtherButtons[index]);
-
-        private void ClickIfEnabled(Button button)
-        {
-            if (button.Enabled)
-                ((CodeButton)button).RaiseClick();
-        }
-
-        private sealed class CodeButton : Button
-        {
-            internal void RaiseClick() => OnClick(EventArgs.Empty);
-        }
-
-        /// <summary>A drawn 12px icon: a red cross for delete, a pencil stroke for edit.</summary>
-        private static Image Glyph(bool delete)
-        {
-            var bmp = new Bitmap(12, 12);
-            using (Graphics g = Graphics.FromImage(bmp))
-            using (var pen = new Pen(delete ? Color.Firebrick : Color.DarkSlateBlue, 2))
-            {
-                g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-                if (delete)
-                {
-                    g.DrawLine(pen, 2, 2, 10, 10);
-                    g.DrawLine(pen, 10, 2, 2, 10);
-                }
-                else
-                {
-                    g.DrawLine(pen, 3, 9, 10, 2);
-                    g.DrawLine(Pens.Black, 1, 11, 3, 9);
-                }
-            }
-            return bmp;
-        }
-
         /// <summary>A flat 16px button: five of them fit beside the code box in the designers' widths.</summary>
         private Button SmallButton(string name, string text, string tip)
         {
-            var b = new CodeButton
+            var b = new Button
             {
                 Name = name,
                 Text = text ?? "",

@@ -24,7 +24,10 @@ namespace ALSARIA.Trade.Billing_BLL
 
         public ALSARIA.Entity.Billing GetByID(int id, HesabdariDBDataContext db)
         {
-            return db.Billings.Include(a => a.BillingItems).Include(a => a.BillingProperties).FirstOrDefault(a => a.ID == id);
+            var billing = db.Billings.Include(a => a.BillingItems).Include(a => a.BillingProperties).FirstOrDefault(a => a.ID == id);
+            if (billing != null)
+                billing.BillingItems = billing.BillingItems.OrderBy(a => a.ID).ToList();
+            return billing;
         }
 
         /// <summary>
@@ -86,6 +89,8 @@ namespace ALSARIA.Trade.Billing_BLL
                 row.ID = 0;
                 row.Bil_ID = billingId;
                 db.BillingItems.Add(row);
+                // one at a time, so that the rows keep the bill's order
+                db.SaveChanges();
             }
             foreach (var property in properties ?? new List<BillingProperty>())
             {
