@@ -13,7 +13,17 @@ namespace ALSARIA.Entity
     {
         public static void Fill(HesabdariDBDataContext db)
         {
-            db.Karbaran.AddRange(new Karbar { UserName = "admin", Name = "مدیر سیستم", IsAdmin = true },
+            // one row at a time, so that the IDs follow the order in which the rows are listed
+            void Save(params object[] rows)
+            {
+                foreach (var row in rows)
+                {
+                    db.Add(row);
+                    db.SaveChanges();
+                }
+            }
+
+            Save(new Karbar { UserName = "admin", Name = "مدیر سیستم", IsAdmin = true },
                                  new Karbar { UserName = "user1", Name = "کاربر حسابداری" });
 
             var titles = new Dictionary<Enums.Enums, (string, Enums.Enums?)>
@@ -36,52 +46,42 @@ namespace ALSARIA.Entity
             db.Domains.AddRange(titles.Select(a => new Domain { ID = (int)a.Key, Title = a.Value.Item1, Dom_ID = (int?)a.Value.Item2 }));
 
             int year = PersianNowDate.NowInt() / 10000;
-            db.Finance_Cycles.AddRange(new Finance_Cycle { Code = year, Title = "سال مالی " + year },
+            Save(new Finance_Cycle { Code = year, Title = "سال مالی " + year },
                                        new Finance_Cycle { Code = year + 1, Title = "سال مالی " + (year + 1) });
-            db.Organizations.AddRange(new Organization { Code = 1, Title = "واحد مرکزی" },
+            Save(new Organization { Code = 1, Title = "واحد مرکزی" },
                                       new Organization { Code = 2, Title = "واحد شعبه" });
 
             var kalas = new[] { new Kala { Code = "1001", Name = "سیمان" }, new Kala { Code = "1002", Name = "میلگرد" }, new Kala { Code = "1003", Name = "آجر" } };
-            db.Kalas.AddRange(kalas);
+            Save(kalas);
             var contractor = new HesabhayeTafsili { Code = 101, Title = "شرکت پیمانکاری البرز", NoeHesab = (int)NoeHesab.MoshtariGharardad };
             var worker = new HesabhayeTafsili { Code = 102, Title = "علی رضایی", NoeHesab = (int)NoeHesab.Modir };
-            db.HesabhayeTafsilis.AddRange(contractor, worker,
+            Save(contractor, worker,
                 new HesabhayeTafsili { Code = 103, Title = "گروه مشتریان", NoeHesab = (int)NoeHesab.GroupeTafsiliMoshtara },
                 new HesabhayeTafsili { Code = 201, Title = "خدمات حمل و نقل", NoeHesab = (int)NoeHesab.GroupeTafsiliModir });
             db.SaveChanges();
 
             var tax = new OtherProperty { Code = 1, Title = "مالیات بر ارزش افزوده", Dom_ID_Detail = (int)Enums.Enums.Const_Jam, Percent = 9, Noe = (int)NoeRadifProperties.All };
             var insurance = new OtherProperty { Code = 2, Title = "بیمه", Dom_ID_Detail = (int)Enums.Enums.Const_MajmooeKosoratDak, Percent = 5, Noe = (int)NoeRadifProperties.All };
-            db.OtherProperties.AddRange(tax, insurance,
+            Save(tax, insurance,
                 new OtherProperty { Code = 3, Title = "حسن انجام کار", Dom_ID_Detail = (int)Enums.Enums.Const_MajmooeKosoratDak, Percent = 10, Noe = (int)NoeRadifProperties.All },
                 new OtherProperty { Code = 4, Title = "دستمزد روزانه", Price = 500000, Taf_ID = worker.ID, Noe = (int)NoeRadifProperties.fCommand });
-            db.SaveChanges();
 
             var contract = new Contract { Code = 1, Title = "قرارداد احداث ساختمان" };
-            db.Contracts.Add(contract);
-            db.SaveChanges();
-            // one at a time, so that the items keep the order in which they are listed
-            foreach (var item in new[]
-            {
-                new ContractItem { Dom_ID_Service = (int)Enums.Enums.ContractItemTypeMaterial, Reference_ID = kalas[0].ID, Title = kalas[0].Name, Quantity = 10, Price = 150000, ProjectCode = "P-01", SectionCode = "S-01" },
-                new ContractItem { Dom_ID_Service = (int)Enums.Enums.ContractItemTypeMaterial, Reference_ID = kalas[1].ID, Title = kalas[1].Name, Quantity = 5, Price = 300000, ProjectCode = "P-01", SectionCode = "S-02" },
-                new ContractItem { Dom_ID_Service = (int)Enums.Enums.ContractItemeTypePostItem, Reference_ID = worker.ID, Title = worker.Title, Quantity = 2, Price = 500000, ProjectCode = "P-01", SectionCode = "S-03" },
-            })
-            {
-                item.Con_ID = contract.ID;
-                db.ContractItems.Add(item);
-                db.SaveChanges();
-            }
-            db.ContractProperties.AddRange(
+            Save(contract);
+            Save(
+
+                new ContractItem { Con_ID = contract.ID, Dom_ID_Service = (int)Enums.Enums.ContractItemTypeMaterial, Reference_ID = kalas[0].ID, Title = kalas[0].Name, Quantity = 10, Price = 150000, ProjectCode = "P-01", SectionCode = "S-01" },
+                new ContractItem { Con_ID = contract.ID, Dom_ID_Service = (int)Enums.Enums.ContractItemTypeMaterial, Reference_ID = kalas[1].ID, Title = kalas[1].Name, Quantity = 5, Price = 300000, ProjectCode = "P-01", SectionCode = "S-02" },
+                new ContractItem { Con_ID = contract.ID, Dom_ID_Service = (int)Enums.Enums.ContractItemeTypePostItem, Reference_ID = worker.ID, Title = worker.Title, Quantity = 2, Price = 500000, ProjectCode = "P-01", SectionCode = "S-03" });
+            Save(
                 new ContractProperty { Con_ID = contract.ID, Pro_ID = tax.ID, Dom_ID = (int)Enums.Enums.ContractNeshanExtraOrDiscounts, Value = 9 },
                 new ContractProperty { Con_ID = contract.ID, Pro_ID = insurance.ID, Dom_ID = (int)Enums.Enums.ContractNeshanExtraOrDiscounts, Value = 5 });
-            db.Contracts.Add(new Contract { Code = 2, Title = "قرارداد خدمات نگهداری" });
+            Save(new Contract { Code = 2, Title = "قرارداد خدمات نگهداری" });
 
-            db.Reports.AddRange(
+            Save(
                 new Report { ReportType = (int)ReportType.Billing, Title = "چاپ صورتحساب", SqlText = "SELECT b.Code AS [شماره], b.Tarikh AS [تاریخ], i.Title AS [شرح], i.QuantityConfirm AS [تعداد], i.PriceConfirm AS [مبلغ] FROM Billings b JOIN BillingItems i ON i.Bil_ID = b.ID WHERE b.ID = @ID" },
                 new Report { ReportType = (int)ReportType.Billing_Billing, Title = "فهرست صورتحساب ها" },
                 new Report { ReportType = (int)ReportType.CostBill, Title = "فهرست قبض های بررسی" });
-            db.SaveChanges();
         }
     }
 }

@@ -112,8 +112,10 @@ namespace Billing.Tests
         {
             var texts = f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                 .Where(a => a.FieldType == typeof(string)).Select(a => a.GetValue(f) as string);
-            return f.GetType().Name + "|" + f.Text + "|" + string.Join("|", texts);
+            return f.GetType().Name + "|" + f.Text + "|" + string.Join("|", texts) + "|" + string.Join("|", Texts(f));
         }
+
+        static IEnumerable<string> Texts(Control c) => c.Controls.Cast<Control>().SelectMany(a => new[] { a.Text }.Concat(Texts(a)));
 
         public void Dispose()
         {
