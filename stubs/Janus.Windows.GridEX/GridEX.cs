@@ -60,10 +60,12 @@ namespace Janus.Windows.GridEX
             Grid.Scroll += (s, e) => { if (e.ScrollOrientation == ScrollOrientation.HorizontalScroll) try { _totals.HorizontalScrollingOffset = Grid.HorizontalScrollingOffset; } catch { } };
             Grid.CurrentCellChanged += Grid_CurrentCellChanged;
             Grid.DataBindingComplete += (s, e) => SyncCurrentCell();
-            Grid.CurrentCellDirtyStateChanged += (s, e) =>
+            Grid.CellContentClick += (s, e) =>
             {   // check boxes write to the bound object at once
-                if (Grid.IsCurrentCellDirty && Grid.CurrentCell is DataGridViewCheckBoxCell)
-                    Grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                if (e.RowIndex < 0 || !(Grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn column) || column.ReadOnly) return;
+                var item = Grid.Rows[e.RowIndex].DataBoundItem;
+                var property = item == null ? null : System.ComponentModel.TypeDescriptor.GetProperties(item)[column.DataPropertyName];
+                property?.SetValue(item, Convert.ToBoolean(Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue));
             };
             Grid.CellDoubleClick += (s, e) =>
             {
