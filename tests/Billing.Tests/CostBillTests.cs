@@ -81,11 +81,6 @@ namespace Billing.Tests
             SaveLine(f);
         };
 
-        List<string> _innerSeen = new List<string>();
-
-        // A step that opens dialogs of its own: its timer waits while the step runs, so a second one answers them.
-        Action<Form> Nested(Action<Form> body, params Action<Form>[] steps) => f => { using (var d = new Dialogs(steps)) { body(f); _innerSeen = d.Seen; } };
-
         [Fact]
         public void GetAllView_filters_by_cycles_and_dates_and_sums_the_lines()
         {
@@ -224,11 +219,15 @@ namespace Billing.Tests
                 Text(f, "txtSharh", "new bill");
                 Key(f, Keys.F2);
             };
-            using (new Dialogs(Nested(fill, Line("1003", "4", "250"), Ok, Ok)))
+            List<string> seen;
+            using (var d = new Dialogs(fill, Line("1003", "4", "250"), Ok, Ok))
+            {
                 Key(list, Keys.F2);
+                seen = d.Seen.Skip(1).ToList();
+            }
             Loaded(list);
-            Assert.Equal(3, _innerSeen.Count);
-            Assert.Contains("مشتری", _innerSeen[1]);
+            Assert.Equal(3, seen.Count);
+            Assert.Contains("مشتری", seen[1]);
             var bill = Stored();
             Assert.Equal((2, "new bill", UserStatic.CurrentUser.ID, (int?)TafId(102), 2), (bill.Code, bill.Sharh, bill.Kar_ID, bill.Taf_ID_Moshtari, bill.Con_ID));
             Assert.Equal((666, (int?)KalaId("1003"), 4m, 250m), bill.BargehDetails.Select(a => (a.Dom_ID_Noe, a.Kal_ID, a.Tedad, a.Mablagh)).Single());
@@ -252,10 +251,14 @@ namespace Billing.Tests
                 Text(f, "txtSharh", "edited");
                 Key(f, Keys.F2);
             };
-            using (new Dialogs(Nested(edit, g => { Text(g, "txtMablagh", "350"); SaveLine(g); }, Ok)))
+            int seen;
+            using (var d = new Dialogs(edit, g => { Text(g, "txtMablagh", "350"); SaveLine(g); }, Ok))
+            {
                 Key(list, Keys.F3);
+                seen = d.Seen.Count - 1;
+            }
             Loaded(list);
-            Assert.Equal(("1|101|سیمان,haml", 2), (loaded, _innerSeen.Count));
+            Assert.Equal(("1|101|سیمان,haml", 2), (loaded, seen));
             var bill = Stored();
             Assert.Equal((1, "edited"), (bill.Code, bill.Sharh));
             Assert.Equal(new[] { 500m, 350m }, bill.BargehDetails.OrderBy(a => a.ID).Select(a => a.Mablagh));
