@@ -17,8 +17,7 @@ namespace ALSARIA.Controls
 
     /// <summary>
     /// TextBox of the framework: reads its text as a number (thousands separators and
-    /// Persian/Arabic digits allowed), marks itself as wrong until the text changes, keeps
-    /// number boxes to number characters, and writes Arabic ي/ك as Persian ی/ک on leave.
+    /// Persian/Arabic digits allowed) and marks itself as wrong until the text changes.
     /// </summary>
     public class sTextBox : TextBox
     {
@@ -79,25 +78,6 @@ namespace ALSARIA.Controls
                 BackColor = _normalBackColor;
             }
             base.OnTextChanged(e);
-        }
-
-        protected override void OnKeyPress(KeyPressEventArgs e)
-        {
-            if (ValidationCheck != ValidationStates.Text && !char.IsControl(e.KeyChar)
-                && !char.IsDigit(e.KeyChar) && ".,-٫٬/".IndexOf(e.KeyChar) < 0)
-                e.Handled = true;
-            base.OnKeyPress(e);
-        }
-
-        protected override void OnLeave(EventArgs e)
-        {
-            if (ValidationCheck == ValidationStates.Text && !DisabledReplacePersianChar && !ReadOnly)
-            {
-                string fixedText = Text.Replace('ي', 'ی').Replace('ك', 'ک');
-                if (fixedText != Text)
-                    Text = fixedText;
-            }
-            base.OnLeave(e);
         }
 
         #endregion
