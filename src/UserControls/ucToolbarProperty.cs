@@ -97,9 +97,6 @@ namespace ALSARIA.UserControls
         [DefaultValue(false)]
         public bool Changed { get; set; }
 
-        [Browsable(false)]
-        public ToolStrip ToolStrip => toolStrip;
-
         #endregion
 
         #region Methods
@@ -169,7 +166,7 @@ namespace ALSARIA.UserControls
         }
 
         /// <summary>The Farsi caption of a button type.</summary>
-        public static string Caption(ToolbarButton button)
+        static string Caption(ToolbarButton button)
         {
             switch (button.Type)
             {
