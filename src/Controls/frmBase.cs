@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.Common;
 using System.Drawing;
 using System.Linq;
@@ -8,6 +9,7 @@ using ALSARIA.Entity;
 using ALSARIA.Enums;
 using ALSARIA.Static;
 using ALSARIA.Trade.Base_BLL;
+using ALSARIA.UserControls;
 
 namespace ALSARIA.Controls
 {
@@ -33,6 +35,13 @@ namespace ALSARIA.Controls
         public DbConnection GetCnn() => HesabdariDBDataContext.OpenConnection();
 
         public bool IsActiveSystem(SystemsType type) => SettingStatic.ActiveSystems.Split(',').Any(a => a.Trim() == type.ToString());
+
+        /// <summary>A pressed key goes to the toolbars' shortcuts first; a key a toolbar takes goes no further.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData) =>
+            Toolbars(this).Any(t => t.PerformShortcut(keyData)) || base.ProcessCmdKey(ref msg, keyData);
+
+        static IEnumerable<ucToolbarProperty> Toolbars(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => c is ucToolbarProperty t ? new[] { t } : Toolbars(c));
 
         public virtual void CheckMahdoodiat()
         {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace ALSARIA.UserControls
@@ -49,7 +50,7 @@ namespace ALSARIA.UserControls
     {
         public ButtonType Type { get; set; }
         public EventHandler Click { get; set; }
-        /// <summary>Shown in the tooltip only ("F2", "Ctrl+P", "Esc", ...); the form binds the keys itself.</summary>
+        /// <summary>The key that clicks the button ("F2", "Ctrl+P", "CtrlA", "Esc", ...), also shown in the tooltip; "" binds none.</summary>
         public string Shortcut { get; set; } = "";
         /// <summary>Caption of a <see cref="ButtonType.Custom"/> button.</summary>
         public string TitleCustome { get; set; }
@@ -71,6 +72,7 @@ namespace ALSARIA.UserControls
 
         private readonly ToolStrip toolStrip;
         private readonly List<KeyValuePair<ButtonType, ToolStripItem>> _items = new List<KeyValuePair<ButtonType, ToolStripItem>>();
+        private readonly List<KeyValuePair<Keys, ToolStripItem>> _shortcuts = new List<KeyValuePair<Keys, ToolStripItem>>();
 
         #endregion
 
@@ -106,6 +108,7 @@ namespace ALSARIA.UserControls
         {
             toolStrip.Items.Clear();
             _items.Clear();
+            _shortcuts.Clear();
             if (buttons == null)
                 return;
 
@@ -143,7 +146,29 @@ namespace ALSARIA.UserControls
             return null;
         }
 
-        private static void Setup(ToolStripItem item, ToolbarButton button)
+        /// <summary>Clicks the enabled, shown button whose Shortcut is that key; false when there is none.</summary>
+        public bool PerformShortcut(Keys keyData)
+        {
+            foreach (var pair in _shortcuts)
+                if (pair.Key == keyData && pair.Value.Enabled && pair.Value.Available)
+                {
+                    pair.Value.PerformClick();
+                    return true;
+                }
+            return false;
+        }
+
+        /// <summary>The key a Shortcut names ("F3", "Ctrl+P", "CtrlA", "Esc", "Escape"), or Keys.None.</summary>
+        static Keys ShortcutKey(string shortcut)
+        {
+            string name = Regex.Replace((shortcut ?? "").Trim(), @"^Ctrl\+?", "Control,", RegexOptions.IgnoreCase).Replace('+', ',');
+            if (name.Equals("Esc", StringComparison.OrdinalIgnoreCase))
+                name = "Escape";
+            Keys key;
+            return Regex.IsMatch(name, @"^[A-Za-z]\w*(,[A-Za-z]\w*)*$") && Enum.TryParse(name, true, out key) ? key : Keys.None;
+        }
+
+        private void Setup(ToolStripItem item, ToolbarButton button)
         {
             string caption = !string.IsNullOrEmpty(button.Title) ? button.Title : Caption(button);
             item.Text = caption;
@@ -151,6 +176,9 @@ namespace ALSARIA.UserControls
             item.Tag = button.Type;
             item.ToolTipText = string.IsNullOrWhiteSpace(button.Shortcut) ? caption : caption + " (" + button.Shortcut.Trim() + ")";
             item.Image = button.Image;
+            Keys shortcut = ShortcutKey(button.Shortcut);
+            if (shortcut != Keys.None)
+                _shortcuts.Add(new KeyValuePair<Keys, ToolStripItem>(shortcut, item));
 
             if (button.DisplayStyle == ButtonDisplayStyle.Text || button.Image == null)
                 item.DisplayStyle = ToolStripItemDisplayStyle.Text;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ALSARIA.Controls;
 using ALSARIA.Entity;
@@ -347,6 +348,36 @@ namespace Billing.Tests
             }
             using (var db = Global.GetDB())
                 Assert.Equal(3, db.BillingItems.Count());
+        }
+
+        /// <summary>A key down as the message loop hands it on: the form's key processing first, then the control's own (KeyDown).</summary>
+        static void Press(Control control, Keys keys)
+        {
+            var msg = Message.Create(control.Handle, 0x100, (IntPtr)(int)keys, IntPtr.Zero);
+            if (!control.PreProcessMessage(ref msg))
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { msg });
+        }
+
+        [Fact]
+        public void Toolbar_shortcut_keys_click_their_button_once_and_other_keys_reach_the_form()
+        {
+            var add = NewBillWithContractItems();
+            using (var d = new Dialogs(Ok))
+            {
+                Press(add, Keys.F3);
+                Assert.Contains("عملیات با موفقیت", d.Seen.Single());
+            }
+            using (var db = Global.GetDB())
+                Assert.Equal(3, db.Billings.Include(a => a.BillingItems).Single().BillingItems.Count);
+
+            var saved = Show(new frmBillingAdd(true, add.MyObject.ID));
+            using (var d = new Dialogs(Dialogs.Answer(DialogResult.Cancel)))
+            {
+                Press(saved, Keys.Control | Keys.P);
+                Assert.StartsWith("FrmSelectReport|", d.Seen.Single());
+            }
+            Press(saved, Keys.Escape);
+            Assert.True(saved.IsDisposed || !saved.Visible);
         }
 
         [Fact]
