@@ -144,13 +144,13 @@ namespace ALSARIA.Trade.Billing.OperationFolder.ContractCostFolder
                 {
                     NameEnglishCol = "Sum",
                     NameFarsiCol = "مبلغ",
-                    ColumnFormat = "N0"
+                    ColumnFormat = "N0",
+                    SumCol = true
                 },
                 new IntializeGrid
                 {
                     NameEnglishCol = "Description",
                     NameFarsiCol = "شرح",
-                    SumCol = true
                 },
                 new IntializeGrid
                 {
@@ -523,12 +523,14 @@ namespace ALSARIA.Trade.Billing.OperationFolder.ContractCostFolder
         private void frmServiceCostVoucherEntrry_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The prompt appears only for a new bill that already has line items. Answering Yes
-            // triggers the same save path as the toolbar button.
+            // triggers the same save path as the toolbar button, and the form stays open when
+            // that save fails.
             if (_listBargehDetails != null && _listBargehDetails.Any() && ForEdit == false)
             {
                 if (YesNoMessage.ShowMessage("تغییرات ذخیره نشده است ، آیا مایلید ذخیره شود؟", "ذخیره تغییرات") == DialogResult.Yes)
                 {
                     ucToolBar.Button(ButtonType.Save).PerformClick();
+                    e.Cancel = ForEdit == false;
                 }
             }
         }

@@ -152,7 +152,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder.ContractCostFolder
             this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 130F));
             this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
             this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 130F));
-            this.tableLayoutPanel4.Controls.Add(this.txtMahdoodiyatKala, 0, 0);
+            this.tableLayoutPanel4.Controls.Add(this.txtMahdoodiyatKala, 1, 0);
             this.tableLayoutPanel4.Controls.Add(this.label4, 2, 0);
             this.tableLayoutPanel4.Controls.Add(this.chkKala, 0, 0);
             this.tableLayoutPanel4.Controls.Add(this.txtKala, 3, 0);

@@ -132,8 +132,8 @@ namespace ALSARIA.Trade.Billing.OperationFolder.ContractCostFolder
         public void LoadDataForDGThread()
         {
             CostBillBll Cbbll = new CostBillBll(CurrentUser);
-            if (lstBargehTView_Search != null)
-                lstBargehTView_Search.Clear();
+            // The loaded list is replaced, never cleared, since Search may be copying it on the UI
+            // thread meanwhile.
             using (HesabdariDBDataContext db = GetDb())
             {
                 lstBargehTView_Search = Cbbll.GetAllView(m_NoehHesabdari, m_DateFrom, m_DateTo, db);
@@ -141,9 +141,9 @@ namespace ALSARIA.Trade.Billing.OperationFolder.ContractCostFolder
             if (lstBargehTView_Search == null)
                 lstBargehTView_Search = new List<CostBillView>();
 
-            // Skips Invoke once the form is being disposed, since Invoke on a disposed control
-            // throws.
-            if (Disposing)
+            // Skips Invoke once the form is being or has been disposed, since Invoke on a disposed
+            // control throws.
+            if (Disposing || IsDisposed)
                 return ;
 
             ucGridJanusProperty1.Invoke(new MethodInvoker(()=>{
@@ -179,8 +179,9 @@ namespace ALSARIA.Trade.Billing.OperationFolder.ContractCostFolder
             // only one load is started from the button at a time.
             ucToolbarProperty1.Button(ButtonType.RefreshTaza).Enabled = false;
             ucGridJanusProperty1.ShowLoading();
-            // A background thread does not keep the process alive if the form closes mid-load.
-            threadSearch = new Thread(new ThreadStart(LoadDataForDGThread)) { IsBackground = true };
+            // A background thread does not keep the process alive if the form closes mid-load;
+            // closing interrupts it, and the interrupted load then ends without a result.
+            threadSearch = new Thread(() => { try { LoadDataForDGThread(); } catch (ThreadInterruptedException) { } }) { IsBackground = true };
             threadSearch.Start();
         }
 
@@ -444,8 +445,8 @@ namespace ALSARIA.Trade.Billing.OperationFolder.ContractCostFolder
                 return;
             lstSearch = new List<CostBillView>();
             // Works on a copy so the loaded list stays whole and each filter change starts from
-            // every row.
-            lstSearch = lstBargehTView_Search.ToList();
+            // every row but the hidden ones (status 101).
+            lstSearch = lstBargehTView_Search.Where(a => a.Vaziat != 101).ToList();
 
             if (chkKala.Checked)
             {

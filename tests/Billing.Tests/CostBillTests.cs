@@ -323,20 +323,37 @@ namespace Billing.Tests
         }
 
         [Fact]
-        public void Closing_new_bill_with_lines_asks_and_Yes_saves()
+        public void Closing_new_bill_with_lines_asks_and_Yes_saves_or_stays_open_when_the_save_is_refused()
         {
             Start();
             var form = Show(new frmCostBillAdd(false));
             F<ucContractProperty>(form, "ctlContract").SetContract(1);
-            Customer(form).SetTafsili(TafId(101));
             using (var d = new Dialogs(Line("1001", "1", "100"), Yes, Ok))
             {
                 LineBar(form, ButtonType.Add);
                 Key(form, Keys.Escape);
-                Assert.Equal(3, d.Seen.Count);
+                Assert.Contains("مشتری", d.Seen[2]);
+            }
+            Assert.True(form.Visible);
+            Assert.Equal(1, F<ucGridJanusProperty>(form, "ucgrid").DG.RowCount);
+            Customer(form).SetTafsili(TafId(101));
+            using (var d = new Dialogs(Yes, Ok))
+            {
+                Key(form, Keys.Escape);
+                Assert.Equal(2, d.Seen.Count);
             }
             var bill = Stored();
             Assert.Equal((DialogResult.OK, 1, 100m), (form.DialogResult, bill.Code, bill.BargehDetails.Single().Mablagh));
+        }
+
+        [Fact]
+        public void A_load_that_ends_after_the_list_closed_is_dropped()
+        {
+            Start();
+            var list = OpenList();
+            list.Close();
+            list.LoadDataForDGThread();
+            Assert.True(list.IsDisposed);
         }
     }
 }
