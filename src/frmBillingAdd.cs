@@ -135,7 +135,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
                 ucAutoCode.Init(new List<ToolbarButton>
                 {
                     new ToolbarButton{Image=Images.Png(ImageType.Veiw),Title="سند حسابداری",Click=btnIssueVoucher_Click},
-                    new ToolbarButton{Image=Images.Png(ImageType.Printer),Title="چاپ سند حسابداری",Click=btnDeleteVoucher_Click},
+                    new ToolbarButton{Image=Images.Png(ImageType.Printer),Title="چاپ سند حسابداری",Click=btnViewVoucher_Click},
                     new ToolbarButton{Image=Images.Png(ImageType.Report),Title="گزارشی", Click=btnViewVoucher_Click},
                 });
             }
@@ -940,9 +940,11 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             if (lstBillingProperty == null || !lstBillingProperty.Any() || gridCoefficients.CurrentRow() == null)
                 return;
 
-            // The grid row index is used directly as the list index. This relies on the grid rows
-            // following the same order as lstBillingProperty.
-            BillingProperty item = lstBillingProperty[gridCoefficients.DG.CurrentRow.RowIndex];
+            // The grid is grouped, so its row index counts group rows; the position of the current
+            // row's object in the bound list is the list index, since Recalculate builds one view
+            // per property in lstBillingProperty order.
+            int index = gridCoefficients.GetDataRows<BillingCoefficientView>().IndexOf((BillingCoefficientView)gridCoefficients.DG.CurrentRow.DataRow);
+            BillingProperty item = lstBillingProperty[index];
 
             if (item == null)
                 return;
@@ -953,7 +955,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             {
                 // The edited object replaces the entry at that same position, and the totals are
                 // then recomputed.
-                lstBillingProperty[gridCoefficients.DG.CurrentRow.RowIndex] = frmcoefficient.MyObject;
+                lstBillingProperty[index] = frmcoefficient.MyObject;
                 Recalculate();
                 this.CalculateTotals();
             }
@@ -966,8 +968,8 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 
             if (YesNoMessage.ShowMessage("سطر انتخاب شده نیز با حذف خواهد شد"+Environment.NewLine+ "آیا عملیات حذف موافقید؟", "حذف") == DialogResult.Yes)
             {
-                // This uses the same grid-row-to-list position assumption as editing.
-                var item = lstBillingProperty[gridCoefficients.DG.CurrentRow.RowIndex];
+                // This uses the same bound-object-to-list position mapping as editing.
+                var item = lstBillingProperty[gridCoefficients.GetDataRows<BillingCoefficientView>().IndexOf((BillingCoefficientView)gridCoefficients.DG.CurrentRow.DataRow)];
                 lstBillingProperty.Remove(item);
                 Recalculate();
                 this.CalculateTotals();
@@ -1083,15 +1085,15 @@ namespace ALSARIA.Trade.Billing.OperationFolder
         }
 
         /// <summary>
-        /// When closing a new bill that has items, a Yes answer saves it first. Any other answer
-        /// closes without saving.
+        /// When closing a new bill that has items, the user confirms the exit: Yes closes and
+        /// discards the items, any other answer keeps the form open.
         /// </summary>
         void frmBillingAdd_FormClosing(object a, FormClosingEventArgs b)
         {
             if (lstbillitem != null && lstbillitem.Any() && !forEdit)
-                if (YesNoMessage.ShowMessage("محتویات صورتحساب با پاک خواهد شد" + Environment.NewLine + "آیا عملیات خروج را تائید می کنید؟", "صدور صورتحساب") == DialogResult.Yes)
+                if (YesNoMessage.ShowMessage("محتویات صورتحساب با پاک خواهد شد" + Environment.NewLine + "آیا عملیات خروج را تائید می کنید؟", "صدور صورتحساب") != DialogResult.Yes)
                 {
-                    ((ToolStripButton)toolbarMain.Button(ButtonType.OkSave)).PerformClick();
+                    b.Cancel = true;
                 }
         }
 

@@ -77,8 +77,8 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 					Type = ButtonType.OkAndNew,
 					Click = delegate(object sender, EventArgs e)
 					{
-						// Only the selected component and a price above zero are checked; quantity
-						// is saved as entered, including zero or empty.
+						// The selected component, a quantity other than zero and a price above
+						// zero are checked.
 						if (CheckFormFields())
 						{
 							// In add mode a fresh record replaces whatever MyObject held; in edit
@@ -168,6 +168,13 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			{
 				MessageForms.OkErrorMessage.ShowMessage("لطفاً مولفه ادغام شده را انتخاب کنید.");
 				ucOtherProperty1.txtCode.Focus();
+				return false;
+			}
+			// The quantity box does not allow zero (its tag), so zero or empty is rejected.
+			if (txtQuantity.DoubleValue == 0)
+			{
+				MessageForms.OkErrorMessage.ShowMessage("لطفا تعداد را وارد کنید.");
+				txtQuantity.Focus();
 				return false;
 			}
 			// Zero and negative prices are rejected, and the caret returns to the price box.

@@ -145,7 +145,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             else if (rdbKala.Checked && iucKala.MyKala == null)
             {
                 OkErrorMessage.ShowMessage("لطفاً کالای مورد نظر را وارد نمایید");
-                rdbKala.Focus();
+                iucKala.Focus();
                 return false;
             }
             else if (Types.ToDouble(x_txt_Tedad.Text) == 0)

@@ -65,6 +65,8 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(5002), NameFarsiCol = "شرح آغاز دوره" });
             columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(5038), NameFarsiCol = "شرح پایان دوره" });
             columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = StringTable.Get(5080), NameFarsiCol = "توضیحات" });	
+			// The voucher delete and view handlers read the bill's voucher ID from this column.
+			columns.Add(new ALSARIA.EntityView.IntializeGrid { NameEnglishCol = "SerialHesabdariRelated", NameFarsiCol = "شماره سند" });
 
 			// Every column starts at the same width of 100.
 			foreach (var item in columns)
@@ -115,7 +117,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 		{
 			var fromDate = 0;
 			var toDate = 0;
-			if (chkAllDates.Checked)
+			if (!chkAllDates.Checked)
 			{
 				if (dateFrom.IsValidDate())
 					fromDate = dateFrom.GetIntegerDate();
@@ -124,7 +126,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			}
 			var billingBll = new BillingBll(CurrentUser);
 			// Each filter goes in as a one-element list, and the fourth filter as an empty list.
-			// Dates of 0 are passed when no valid date was read.
+			// Dates of 0 are passed when all dates are checked or no valid date was read.
 			_billings = billingBll.GetAllView(new List<int> { ALSARIA.Utility.Types.ToInt(ucFinanceCycle.SelectedValue) }, new List<int> { ALSARIA.Utility.Types.ToInt(ucOrganization.SelectedValue) }, new List<int> { ucUser.SelectedValue }, new List<int> {}, fromDate, toDate, _connection);
 			// A null result becomes an empty list, so the grid is always bound to a list and later
 			// reads of _billings never see null.
@@ -154,7 +156,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 		#region Toolbar Click Events
 		private void btnAdd_Click(object sender, System.EventArgs e)
 		{
-			var addForm = new frmBillingAdd(false, 0);
+			using var addForm = new frmBillingAdd(false, 0);
 			if (addForm.ShowDialog() == System.Windows.Forms.DialogResult.OK )
 				RefreshDG();
 		}
@@ -163,7 +165,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			if (grid.CurrentRow() == null) return;
 			// The record is identified by the value in the "کد" column. Edit, delete, issue and
 			// select all read the same column.
-			var editForm = new frmBillingAdd(true, ALSARIA.Utility.Types.ToInt(grid.GetCurrentCode("کد")));
+			using var editForm = new frmBillingAdd(true, ALSARIA.Utility.Types.ToInt(grid.GetCurrentCode("کد")));
 			// A reload also happens when the edit form reports Changed, even if it was closed
 			// without OK.
 			if (editForm.ShowDialog() == System.Windows.Forms.DialogResult.OK || editForm.Changed)
@@ -360,11 +362,11 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 					StructType=typeof(ALSARIA.Trade.Billing_BLL.Models.BillingView) 
 				} 
 			};
-			var selectReport = new ALSARIA.ReportGenerator.FrmSelectReport(reportSetting.ReportType, reportSetting);
+			using var selectReport = new ALSARIA.ReportGenerator.FrmSelectReport(reportSetting.ReportType, reportSetting);
 			if (selectReport.ShowDialog() != DialogResult.OK)
 				return;
 			var selectedId = selectReport.SelectedId;
-			var preview = new ALSARIA.ReportGenerator.FrmReportPreview(selectedId, reportSetting);
+			using var preview = new ALSARIA.ReportGenerator.FrmReportPreview(selectedId, reportSetting);
 			preview.ShowDialog();
 			#endregion
 		}
@@ -567,7 +569,6 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			this.dateFrom.Changed = false;
 			this.dateFrom.Cursor = System.Windows.Forms.Cursors.IBeam;
 			this.dateFrom.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.dateFrom.Enabled = false;
 			this.dateFrom.ErrorColor = System.Drawing.Color.FromArgb(255, 0, 0);
 			this.dateFrom.Font = new System.Drawing.Font("B Yekan", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
 			this.dateFrom.Location = new System.Drawing.Point(193, 3);
@@ -584,7 +585,6 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			this.dateTo.Changed = false;
 			this.dateTo.Cursor = System.Windows.Forms.Cursors.IBeam;
 			this.dateTo.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.dateTo.Enabled = false;
 			this.dateTo.ErrorColor = System.Drawing.Color.FromArgb(255, 0, 0);
 			this.dateTo.Font = new System.Drawing.Font("B Yekan", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
 			this.dateTo.Location = new System.Drawing.Point(3, 3);

@@ -173,6 +173,7 @@ namespace Billing.Tests
             Save();
             Field<sRadioButton>(item, "rdbKala").Checked = true;
             Save();
+            Assert.True(Field<ucKalaProperty>(item, "iucKala").ContainsFocus);
             var expected = new[] { "شرح ردیف", "لطفاً تعداد مورد", "لطفاً مبلغ مورد", "تعداد تایید", "مبلغ تایید", "کالای مورد" };
             Assert.All(expected.Zip(messages, (e, m) => (e, m)), a => Assert.Contains(a.e, a.m));
             Assert.Equal(DialogResult.None, item.DialogResult);
@@ -209,14 +210,16 @@ namespace Billing.Tests
                 {
                     Field<ucOtherProperty>(coefficient, "ucOtherProperty1").SetOtherProperties(ID<OtherProperty>(a => a.Code == 3));
                     percentLabel = Field<Label>(coefficient, "lblPercent").Text;
+                    Click(coefficient, "ucToolbarProperty1", ButtonType.OkAndNew);
                     Field<sTextBox>(coefficient, "txtQuantity").Text = "10";
                     Click(coefficient, "ucToolbarProperty1", ButtonType.OkAndNew);
                     Field<sTextBox>(coefficient, "txtPrice").Text = "1";
                     Click(coefficient, "ucToolbarProperty1", ButtonType.OkAndNew);
-                }, Ok, Ok))
+                }, Ok, Ok, Ok))
             {
                 Click(add, "toolbarCoefficients", ButtonType.New);
-                Assert.Contains("لطفا مبلغ را وارد کنید", dialogs.Seen[1]);
+                Assert.Contains("لطفا تعداد را وارد کنید", dialogs.Seen[1]);
+                Assert.Contains("لطفا مبلغ را وارد کنید", dialogs.Seen[2]);
             }
             Assert.Equal("ضریب 10 درصد کسورات", percentLabel);
             var rows = Field<ucGridJanusProperty>(add, "gridCoefficients").GetDataRows<BillingCoefficientView>();
@@ -226,6 +229,16 @@ namespace Billing.Tests
             Assert.Equal(("-240,000", System.Drawing.Color.Red), (total.Text, total.FormatStyle.ForeColor));
             Assert.Equal(("4,000,000", "360,000", "3,760,000", "3,760,000"),
                 (Field<sTextBox>(add, "txtTotalItems").Text, Field<sTextBox>(add, "txtAdditions").Text, Field<sTextBox>(add, "txtNetAmount").Text, Field<sTextBox>(add, "txtFinalAmount").Text));
+
+            // the current row of the grid is the one edited or deleted
+            var grid = Field<ucGridJanusProperty>(add, "gridCoefficients");
+            grid.MoveToRowIndex(1);
+            using (new Dialogs(coefficient => { Field<sTextBox>(coefficient, "txtQuantity").Text = "20"; Click(coefficient, "ucToolbarProperty1", ButtonType.OkAndNew); }, Ok))
+                Click(add, "toolbarCoefficients", ButtonType.Edit);
+            grid.MoveToRowIndex(0);
+            using (new Dialogs(Yes))
+                Click(add, "toolbarCoefficients", ButtonType.Delete);
+            Assert.Equal(new[] { "2:20", "3:10" }, grid.GetDataRows<BillingCoefficientView>().Select(a => a.Pro_Code + ":" + a.Percent));
         }
 
         [Fact]
@@ -338,16 +351,24 @@ namespace Billing.Tests
         }
 
         [Fact]
-        public void Closing_a_new_bill_with_items_asks_and_yes_saves_it()
+        public void Closing_a_new_bill_with_items_asks_no_keeps_it_open_and_yes_discards_it()
         {
             var add = NewBillWithContractItems();
-            using (var d = new Dialogs(Yes, Ok))
+            using (var d = new Dialogs(Dialogs.Answer(DialogResult.No)))
             {
                 add.Close();
-                Assert.Contains("آیا عملیات خروج را تائید می کنید", d.Seen[0]);
+                Assert.Contains("آیا عملیات خروج را تائید می کنید", d.Seen.Single());
             }
+            Assert.True(add.Visible);
+            Assert.Equal(3, Items(add).Count);
+            using (var d = new Dialogs(Yes))
+            {
+                add.Close();
+                Assert.Single(d.Seen);
+            }
+            Assert.True(add.IsDisposed);
             using (var db = Global.GetDB())
-                Assert.Equal(3, db.BillingItems.Count());
+                Assert.Empty(db.Billings);
         }
 
         /// <summary>A key down as the message loop hands it on: the form's key processing first, then the control's own (KeyDown).</summary>

@@ -74,6 +74,15 @@ namespace Billing.Tests
             Key(form, Keys.F5);
             Assert.Equal(1, grid.DG.RowCount);
 
+            // a date range filters while all dates is unchecked, and is ignored once it is checked
+            Field<ucOrganizationProperty>(form, "ucOrganization").SelectedValue = _org[0];
+            Field<ucDate>(form, "dateFrom").SetIntegerDate(Today + 1);
+            Key(form, Keys.F5);
+            Assert.Equal(0, grid.DG.RowCount);
+            Field<ALSARIA.Controls.sCheckBox>(form, "chkAllDates").Checked = true;
+            Key(form, Keys.F5);
+            Assert.Equal(2, grid.DG.RowCount);
+
             using (var db = Global.GetDB())
                 Field<ucKarbaranProperty>(form, "ucUser").SelectedValue = db.Karbaran.Single(a => !a.IsAdmin).ID;
             Key(form, Keys.F5);
@@ -88,6 +97,7 @@ namespace Billing.Tests
             using (new Dialogs(f => { entry = (frmBillingAdd)f; Bill(_fc[0], _org[0], Today); f.DialogResult = DialogResult.OK; }))
                 Key(form, Keys.F2);
             Assert.False(entry.ForEdit);
+            Assert.True(entry.IsDisposed);
             Assert.Equal(1, Grid(form).DG.RowCount);
         }
 
@@ -109,7 +119,7 @@ namespace Billing.Tests
                     .Invoke(grid.DG.Grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
             }
             Assert.Equal(3, opened.Count);
-            Assert.All(opened, f => Assert.True(f.ForEdit && f.MyObject == null));
+            Assert.All(opened, f => Assert.True(f.ForEdit && f.MyObject == null && f.IsDisposed));
 
             grid.DG.Grid.Focus();
             using (var d = new Dialogs(Dialogs.Answer(DialogResult.Yes), Dialogs.Answer(DialogResult.OK)))
@@ -139,16 +149,24 @@ namespace Billing.Tests
             var form = Show(new frmBillingView(false));
             List<Report> listed = null;
             FrmReportPreview preview = null;
+            List<string> prms = null;
+            object rows = null;
             using (new Dialogs(f => { listed = ((ListBox)f.Controls.Find("lstReports", true)[0]).Items.Cast<Report>().ToList(); ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick(); },
-                               f => { preview = (FrmReportPreview)f; f.Close(); }))
+                               f =>
+                               {
+                                   preview = (FrmReportPreview)f;
+                                   prms = View(f, "gridParams").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "=" + r.Cells[1].Value).ToList();
+                                   rows = View(f, "gridBillingView").DataSource;
+                                   f.Close();
+                               }))
                 Field<ucToolbarProperty>(form, "toolbar").Button(ButtonType.Print).PerformClick();
             Assert.Equal("فهرست صورتحساب ها", Assert.Single(listed).Title);
             Assert.Equal("فهرست صورتحساب ها", preview.Text);
-            var prms = View(preview, "gridParams").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "=" + r.Cells[1].Value);
+            Assert.True(preview.IsDisposed);
             Assert.Equal(new[] { "از تاریخ=0", "تا تاریخ=0" }, prms);
-            var rows = Assert.IsType<List<BillingView>>(View(preview, "gridBillingView").DataSource);
-            Assert.Equal(Grid(form).GetDataRows<BillingView>().Select(a => a.ID), rows.Select(a => a.ID));
-            Assert.Equal(2, rows.Count);
+            var billings = Assert.IsType<List<BillingView>>(rows);
+            Assert.Equal(Grid(form).GetDataRows<BillingView>().Select(a => a.ID), billings.Select(a => a.ID));
+            Assert.Equal(2, billings.Count);
         }
 
         [Fact]

@@ -50,7 +50,7 @@ namespace Billing.Tests
         }
 
         [Fact]
-        public void Bill_entry_issues_views_and_deletes_the_voucher_of_a_saved_bill_once()
+        public void Bill_entry_issues_the_voucher_of_a_saved_bill_once_and_prints_and_views_it()
         {
             int id = SavedBill();
             var unsaved = Show(new frmBillingAdd(false, 0));
@@ -74,19 +74,19 @@ namespace Billing.Tests
             Assert.Equal(((int)SystemsType.Billing, id, 14050101), (voucher.Marja, voucher.Ref_ID, voucher.Tarikh));
             Assert.Contains("شماره سند: " + voucher.ID, view);
 
-            using (var d = new Dialogs(Yes, Ok, Ok))
+            // the print button shows the voucher and leaves it in place
+            using (var d = new Dialogs(Ok))
             {
                 buttons[1].PerformClick();
-                buttons[1].PerformClick();
-                Assert.Contains("سند حسابداری برای ابطال پیدا نشد", d.Seen[2]);
+                Assert.Equal(view, d.Seen.Single());
             }
-            Assert.Empty(Vouchers());
+            Assert.Single(Vouchers());
         }
 
         [Fact]
-        public void Billing_list_reads_code_and_voucher_number_from_its_hidden_columns_as_zero()
+        public void Billing_list_reads_the_hidden_row_code_as_zero_and_finds_the_voucher_by_its_number()
         {
-            SavedBill();
+            int id = SavedBill();
             var list = Show(new frmBillingView(false));
             var toolbar = Field<ucToolbarProperty>(list, "toolbar");
             using (var d = new Dialogs(Ok, Ok, Ok))
@@ -96,6 +96,18 @@ namespace Billing.Tests
                 toolbar.Button(ButtonType.ViewIssue).PerformClick();
                 Assert.Contains("صورتحساب برای صدور سند پیدا نشد", d.Seen[0]);
                 Assert.All(d.Seen.Skip(1), a => Assert.Contains("سند حسابداری برای این رکورد صادر نشده است", a));
+            }
+            Assert.Empty(Vouchers());
+
+            using (new Dialogs(Yes, Ok))
+                Field<ucAutoCodeProperty>(Show(new frmBillingAdd(true, id)), "ucAutoCode").OtherButtons[0].PerformClick();
+            toolbar.Button(ButtonType.Refresh).PerformClick();
+            var voucher = Vouchers().Single();
+            using (var d = new Dialogs(Ok, Yes))
+            {
+                toolbar.Button(ButtonType.ViewIssue).PerformClick();
+                toolbar.Button(ButtonType.DeleteIssue).PerformClick();
+                Assert.Contains("شماره سند: " + voucher.ID, d.Seen[0]);
             }
             Assert.Empty(Vouchers());
         }

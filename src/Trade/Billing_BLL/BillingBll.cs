@@ -184,10 +184,12 @@ namespace ALSARIA.Trade.Billing_BLL
                     AddParameter(cmd, "@ToDate", toDate);
                 }
                 cmd.CommandText = "SELECT b.ID, b.Code, b.Tarikh, f.Title, o.Title, c.Title, d.Title, " +
-                    "(SELECT TOTAL(i.QuantityConfirm * i.PriceConfirm) FROM BillingItems i WHERE i.Bil_ID = b.ID), b.Description " +
+                    "(SELECT TOTAL(i.QuantityConfirm * i.PriceConfirm) FROM BillingItems i WHERE i.Bil_ID = b.ID), b.Description, " +
+                    "(SELECT MIN(v.ID) FROM Vouchers v WHERE v.Marja = @Marja AND v.Ref_ID = b.ID) " +
                     "FROM Billings b LEFT JOIN Finance_Cycles f ON f.ID = b.FC_ID LEFT JOIN Organizations o ON o.ID = b.Pro_ID_VahedMali " +
                     "LEFT JOIN Contracts c ON c.ID = b.Con_ID LEFT JOIN Domains d ON d.ID = b.Dom_ID_Status" +
                     (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "") + " ORDER BY b.Tarikh, b.Code";
+                AddParameter(cmd, "@Marja", (int)SystemsType.Billing);
                 var list = new List<BillingView>();
                 using (var reader = cmd.ExecuteReader())
                 {
@@ -204,6 +206,7 @@ namespace ALSARIA.Trade.Billing_BLL
                             Status = reader[6] as string,
                             TotalItems = Convert.ToDecimal(reader.GetDouble(7)),
                             Description = reader[8] as string,
+                            SerialHesabdariRelated = reader.IsDBNull(9) ? 0 : reader.GetInt32(9),
                         });
                     }
                 }

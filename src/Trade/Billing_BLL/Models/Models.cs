@@ -12,6 +12,8 @@ namespace ALSARIA.Trade.Billing_BLL.Models
         public string Status { get; set; }
         public decimal TotalItems { get; set; }
         public string Description { get; set; }
+        /// <summary>شناسه سند حسابداری صورتحساب؛ صفر وقتی سندی صادر نشده است</summary>
+        public int SerialHesabdariRelated { get; set; }
     }
 
     /// <summary>ردیف قابل انتخاب از اقلام قرارداد</summary>
