@@ -90,11 +90,11 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 
                     txtDescription.Text = value.Description;
                     txtOther.Text = value.Title;
-                    // Only 2063 and 2062 are recognised here. Any other code, including 2064,
-                    // falls back to the free-text option.
-                    if (value.Dom_ID_RowType == 2063) //Taf_ID
+                    // Only the party and goods row types are recognised here. Any other type,
+                    // including free text, falls back to the free-text option.
+                    if (value.Dom_ID_RowType == (int)Enums.Enums.BillingItemRowTypePrsonnel) //Taf_ID
                         rdbTafsili.Checked = true;
-                    else if (value.Dom_ID_RowType == 2062) //Kal_ID
+                    else if (value.Dom_ID_RowType == (int)Enums.Enums.BillingItemRowTypeItem) //Kal_ID
                         rdbKala.Checked = true;
                     else rdbOther.Checked = true;
                 }
@@ -199,25 +199,24 @@ namespace ALSARIA.Trade.Billing.OperationFolder
                 _MyObject = new BillingItem();
 
             // Exactly one reference is kept per row type. The other ID is nulled so that switching
-            // types during an edit leaves no stale link. The codes are 2063 for a party, 2062 for
-            // an item and 2064 for free text.
+            // types during an edit leaves no stale link.
             if (rdbTafsili.Checked)
             {
-                _MyObject.Dom_ID_RowType = 2063;
+                _MyObject.Dom_ID_RowType = (int)Enums.Enums.BillingItemRowTypePrsonnel;
                 _MyObject.Taf_ID = iucTafsili.MyTafsili.ID;
                 _MyObject.Title = iucTafsili.MyTafsili.Title;
                 _MyObject.Kal_ID = null;                
             }
             else if (rdbKala.Checked)
             {
-                _MyObject.Dom_ID_RowType = 2062;
+                _MyObject.Dom_ID_RowType = (int)Enums.Enums.BillingItemRowTypeItem;
                 _MyObject.Kal_ID = iucKala.MyKala.ID;
                 _MyObject.Title = iucKala.MyKala.Name;
                 _MyObject.Taf_ID = null;
             }
             else if (rdbOther.Checked)
             {
-                _MyObject.Dom_ID_RowType = 2064;
+                _MyObject.Dom_ID_RowType = (int)Enums.Enums.BillingItemRowTypeCost;
                 _MyObject.Title = txtOther.Text.Trim();
                 _MyObject.Kal_ID = null;
                 _MyObject.Taf_ID = null;
