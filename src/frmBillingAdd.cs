@@ -758,7 +758,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             myObject.Pro_ID_VahedMali = ucOrganization.drp.SelectedValue.ToInt();
             // When editing, the code is taken as typed. For a new bill, a checked auto-code box
             // sends 0, and whatever handles Add is left to assign the code.
-            myObject.Code = ForEdit ? ucAutoCode.txtCode.Text.Trim().ToInt() : (((CheckBox)ucAutoCode.chkAutoCode).Checked ? 0 : ucAutoCode.txtCode.IntegerValue);
+            myObject.Code = ForEdit ? ucAutoCode.txtCode.Text.Trim().ToInt() : (ucAutoCode.chkAutoCode.Checked ? 0 : ucAutoCode.txtCode.IntegerValue);
             myObject.Dom_ID_Type = cmbType.SelectedValue.ToInt();
             // No check in CheckFormFields requires a contract, so this line runs even when none
             // has been chosen.
@@ -1159,15 +1159,15 @@ namespace ALSARIA.Trade.Billing.OperationFolder
         {
             if (e.KeyCode == Keys.F2)
             {
-                ((ToolStripButton)toolbarMain.Button(ButtonType.OkSave)).PerformClick();
+                toolbarMain.Button(ButtonType.OkSave).PerformClick();
             }
             else if (e.KeyCode == Keys.Escape)
             {
-                ((ToolStripButton)toolbarMain.Button(ButtonType.Exit)).PerformClick();
+                toolbarMain.Button(ButtonType.Exit).PerformClick();
             }
             else if (e.Control && e.KeyCode == Keys.P)
             {
-                ((ToolStripButton)toolbarMain.Button(ButtonType.Print)).PerformClick();
+                toolbarMain.Button(ButtonType.Print).PerformClick();
             }
 
         }

@@ -178,7 +178,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 				return false;
 			}
 			// Zero and negative prices are rejected, and the caret returns to the price box.
-			if (txtPrice.DecimalValue <= default(decimal))
+			if (txtPrice.DecimalValue <= 0)
 			{
 				MessageForms.OkErrorMessage.ShowMessage("لطفا مبلغ را وارد کنید.");
 				txtPrice.Focus();

@@ -173,7 +173,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder.ContractCostFolder
             m_DateFrom = chkDate.Checked ? ucDateFrom.GetIntegerDate() : 0;
             // With the date filter off, the range 0 to 200000000 serves as an open range for the
             // integer date comparison in GetAllView.
-            m_DateTo = chkDate.Checked ? ucDateTo.GetIntegerDate() : (int)200000000;
+            m_DateTo = chkDate.Checked ? ucDateTo.GetIntegerDate() : 200000000;
 
             // Refresh stays disabled until the worker re-enables it inside the Invoke block, so
             // only one load is started from the button at a time.
