@@ -412,7 +412,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			this.toolbar.Font = new System.Drawing.Font("B Yekan", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
 			this.toolbar.Location = new System.Drawing.Point(0, 0);
 			this.toolbar.Margin = new System.Windows.Forms.Padding(0);
-			this.toolbar.Name = "SNNToolbar";
+			this.toolbar.Name = "toolbar";
 			this.toolbar.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 			this.toolbar.Size = new System.Drawing.Size(871, 34);
 			this.toolbar.TabIndex = 43;
@@ -433,7 +433,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			this.tlpMain.Controls.Add(this.cmbStatus, 2, 1);
 			this.tlpMain.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tlpMain.Location = new System.Drawing.Point(0, 34);
-			this.tlpMain.Name = "cll8IzSfJ3";
+			this.tlpMain.Name = "tlpMain";
 			this.tlpMain.RowCount = 3;
 			this.tlpMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
 			this.tlpMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
@@ -454,7 +454,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			this.ucFinanceCycle.lstColumnsSize = new int[] {
         0};
 			this.ucFinanceCycle.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-			this.ucFinanceCycle.Name = "Nqi8AnZRfr";
+			this.ucFinanceCycle.Name = "ucFinanceCycle";
 			this.ucFinanceCycle.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 			this.ucFinanceCycle.SelectedValue = null;
 			this.ucFinanceCycle.SelectedYear = null;
@@ -472,7 +472,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			this.ucOrganization.lstColumnsSize = new int[] {
         0};
 			this.ucOrganization.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-			this.ucOrganization.Name = "CuX8totz3a";
+			this.ucOrganization.Name = "ucOrganization";
 			this.ucOrganization.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 			this.ucOrganization.SelectedOrganization = null;
 			this.ucOrganization.SelectedValue = null;
@@ -488,7 +488,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			this.grid.Font = new System.Drawing.Font("B Yekan", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
 			this.grid.Location = new System.Drawing.Point(4, 67);
 			this.grid.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-			this.grid.Name = "ikS8KbpCUk";
+			this.grid.Name = "grid";
 			this.grid.NextControlForSendingFocuse = null;
 			this.grid.PrintSettings = null;
 			this.grid.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
@@ -510,7 +510,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			this.ucUser.Font = new System.Drawing.Font("B Yekan", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
 			this.ucUser.Location = new System.Drawing.Point(35, 3);
 			this.ucUser.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-			this.ucUser.Name = "ECA8paOIiC";
+			this.ucUser.Name = "ucUser";
 			this.ucUser.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 			this.ucUser.SelectedIndex = -1;
 			this.ucUser.SelectedItem = null;
@@ -533,7 +533,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			this.tlpDate.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tlpDate.Location = new System.Drawing.Point(221, 0);
 			this.tlpDate.Margin = new System.Windows.Forms.Padding(0);
-			this.tlpDate.Name = "LCw890D0pD";
+			this.tlpDate.Name = "tlpDate";
 			this.tlpDate.RowCount = 1;
 			this.tlpDate.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
 			this.tlpDate.Size = new System.Drawing.Size(400, 32);
@@ -544,7 +544,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			this.lblDateFrom.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.lblDateFrom.Font = new System.Drawing.Font("B Yekan", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
 			this.lblDateFrom.Location = new System.Drawing.Point(133, 0);
-			this.lblDateFrom.Name = "Dxv8E94QKZ";
+			this.lblDateFrom.Name = "lblDateFrom";
 			this.lblDateFrom.Size = new System.Drawing.Size(54, 32);
 			this.lblDateFrom.TabIndex = 2;
 			this.lblDateFrom.Tag = "123";
@@ -556,7 +556,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			this.chkAllDates.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.chkAllDates.Font = new System.Drawing.Font("B Yekan", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
 			this.chkAllDates.Location = new System.Drawing.Point(323, 3);
-			this.chkAllDates.Name = "arN8oT33EG";
+			this.chkAllDates.Name = "chkAllDates";
 			this.chkAllDates.Size = new System.Drawing.Size(74, 26);
 			this.chkAllDates.TabIndex = 0;
 			this.chkAllDates.Tag = "123";
@@ -572,7 +572,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			this.dateFrom.ErrorColor = System.Drawing.Color.FromArgb(255, 0, 0);
 			this.dateFrom.Font = new System.Drawing.Font("B Yekan", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
 			this.dateFrom.Location = new System.Drawing.Point(193, 3);
-			this.dateFrom.Name = "iBx8BPsLz5";
+			this.dateFrom.Name = "dateFrom";
 			this.dateFrom.Padding = new System.Windows.Forms.Padding(1);
 			this.dateFrom.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 			this.dateFrom.Size = new System.Drawing.Size(124, 26);
@@ -588,7 +588,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			this.dateTo.ErrorColor = System.Drawing.Color.FromArgb(255, 0, 0);
 			this.dateTo.Font = new System.Drawing.Font("B Yekan", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
 			this.dateTo.Location = new System.Drawing.Point(3, 3);
-			this.dateTo.Name = "GIE8TsZDGt";
+			this.dateTo.Name = "dateTo";
 			this.dateTo.Padding = new System.Windows.Forms.Padding(1);
 			this.dateTo.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 			this.dateTo.Size = new System.Drawing.Size(124, 26);
@@ -604,7 +604,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			this.tlpStatus.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tlpStatus.Location = new System.Drawing.Point(221, 32);
 			this.tlpStatus.Margin = new System.Windows.Forms.Padding(0);
-			this.tlpStatus.Name = "Uq08GdX4qN";
+			this.tlpStatus.Name = "tlpStatus";
 			this.tlpStatus.RowCount = 1;
 			this.tlpStatus.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
 			this.tlpStatus.Size = new System.Drawing.Size(400, 32);
@@ -619,7 +619,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			this.cmbStatus.Items.AddRange(new object[] {
 			"همه", "صادر شده", "صادر نشده", "در حال صدور"});
 			this.cmbStatus.Location = new System.Drawing.Point(34, 35);
-			this.cmbStatus.Name = "CWY8CN5FSC";
+			this.cmbStatus.Name = "cmbStatus";
 			this.cmbStatus.Size = new System.Drawing.Size(184, 26);
 			this.cmbStatus.TabIndex = 8;
 			this.cmbStatus.Tag = "0";
@@ -631,7 +631,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 			this.ClientSize = new System.Drawing.Size(871, 555);
 			this.Controls.Add(this.tlpMain);
 			this.Controls.Add(this.toolbar);
-			this.Name = "CZI8xa15dq";
+			this.Name = "frmBillingView";
 			this.Text = "صورتحسابها";
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmBillingView_FormClosed);
 			this.Load += new System.EventHandler(this.frmBillingView_Load);
