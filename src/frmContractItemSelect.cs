@@ -174,7 +174,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
         /// F2 and Escape go through the toolbar buttons, so the same handlers run as for a mouse
         /// click.
         /// </summary>
-        private void _KeyDownHandler(object sender, KeyEventArgs e)
+        private void frmContractItemSelect_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F2)
                 ucToolbarProperty1.Button(ButtonType.Select).PerformClick();
@@ -245,7 +245,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             this.MinimumSize = new System.Drawing.Size(800, 365);
             this.Name = "frmContractItemSelect";
             this.Text = "انتخاب قرارداد";
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this._KeyDownHandler);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmContractItemSelect_KeyDown);
             this.ResumeLayout(false);
 
         }

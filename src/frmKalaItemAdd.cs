@@ -97,7 +97,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             Close();
         }
 
-        private void _KeyDownHandler(object sender, KeyEventArgs e)
+        private void frmKalaItemAdd_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F2)
                 ucToolbarProperty1.Button(ButtonType.Save).PerformClick();
@@ -146,7 +146,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             this.MinimumSize = new System.Drawing.Size(800, 365);
             this.Name = "frmKalaItemAdd";
             this.Text = "تعریف رکورد جدید";
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this._KeyDownHandler);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmKalaItemAdd_KeyDown);
             this.ResumeLayout(false);
 
         }

@@ -509,7 +509,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder.ContractCostFolder
             this.Close();
         }
 
-        private void frmServiceCostVoucherEntrry_Load(object sender, EventArgs e)
+        private void frmCostBillAdd_Load(object sender, EventArgs e)
         {
             this.CheckMahdoodiat();
 
@@ -520,7 +520,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder.ContractCostFolder
             RefreshTafsiliDetail();
         }
 
-        private void frmServiceCostVoucherEntrry_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmCostBillAdd_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The prompt appears only for a new bill that already has line items. Answering Yes
             // triggers the same save path as the toolbar button, and the form stays open when
@@ -584,7 +584,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder.ContractCostFolder
             if (ucgrid.CurrentRow() == null) return;
         }
 
-        private void frmletterAdd_KeyDown(object sender, KeyEventArgs e)
+        private void frmCostBillAdd_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F2)
             {
@@ -636,7 +636,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder.ContractCostFolder
         { 
         }
 
-        private void ctlAutoCode1_btnDeleteClicked(object sender, EventArgs e)
+        private void ctlAutoCode_btnDeleteClicked(object sender, EventArgs e)
         {
 
             // Deleting is allowed only in edit mode, since a new bill has no database row yet.
@@ -686,7 +686,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder.ContractCostFolder
 
         }
 
-        private void ctlAutoCode1_btnEditClicked(object sender, EventArgs e)
+        private void ctlAutoCode_btnEditClicked(object sender, EventArgs e)
         {
         }
 
@@ -910,8 +910,8 @@ namespace ALSARIA.Trade.Billing.OperationFolder.ContractCostFolder
             this.ctlAutoCode.TabIndex = 1;
             this.ctlAutoCode.txtText = "";
             this.ctlAutoCode.txtWaterMarkText = "حداکثر8  رقم";
-            this.ctlAutoCode.btnEditClicked += new ALSARIA.UserControls.ucAutoCodeProperty.delBtnEditClicked(this.ctlAutoCode1_btnEditClicked);
-            this.ctlAutoCode.btnDeleteClicked += new ALSARIA.UserControls.ucAutoCodeProperty.delBtnDeleteClicked(this.ctlAutoCode1_btnDeleteClicked);
+            this.ctlAutoCode.btnEditClicked += new ALSARIA.UserControls.ucAutoCodeProperty.delBtnEditClicked(this.ctlAutoCode_btnEditClicked);
+            this.ctlAutoCode.btnDeleteClicked += new ALSARIA.UserControls.ucAutoCodeProperty.delBtnDeleteClicked(this.ctlAutoCode_btnDeleteClicked);
             // 
             // label5
             // 
@@ -1017,9 +1017,9 @@ namespace ALSARIA.Trade.Billing.OperationFolder.ContractCostFolder
             this.MinimizeBox = true;
             this.Name = "frmCostBillAdd";
             this.Text = "تعریف قبض بررسی";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmServiceCostVoucherEntrry_FormClosing);
-            this.Load += new System.EventHandler(this.frmServiceCostVoucherEntrry_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmletterAdd_KeyDown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmCostBillAdd_FormClosing);
+            this.Load += new System.EventHandler(this.frmCostBillAdd_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmCostBillAdd_KeyDown);
             this.tblMain.ResumeLayout(false);
             this.tblMain.PerformLayout();
             this.ResumeLayout(false);
