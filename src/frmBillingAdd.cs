@@ -194,7 +194,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
         /// Double-clicking with no current row adds an item; with a row it opens that row for
         /// editing.
         /// </summary>
-        void gridItems_RowDoubleClick(object o, RowActionEventArgs e)
+        void gridItems_RowDoubleClick(object sender, RowActionEventArgs e)
         {
             if (gridItems.CurrentRow() == null)
                 toolbarItems.Button(ButtonType.New).PerformClick();
@@ -202,7 +202,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
                 toolbarItems.Button(ButtonType.Edit).PerformClick();
         }
 
-        void gridItems_SelectionChanged(object o, EventArgs e)
+        void gridItems_SelectionChanged(object sender, EventArgs e)
         {
         }
 
@@ -276,7 +276,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
                 TotalRow.Cells["Price"].FormatStyle.ForeColor = Color.Black;
         }
 
-        void gridItems_KeyPress(object o, KeyPressEventArgs e)
+        void gridItems_KeyPress(object sender, KeyPressEventArgs e)
         {
             this.gridItems.Focus();
         }
@@ -291,7 +291,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
         /// Deletes the saved bill in a transaction and rolls back when Delete returns false or
         /// throws. Only after a commit is the form cleared for a new entry.
         /// </summary>
-        void ucAutoCode_btnDeleteClicked(object o, EventArgs a)
+        void ucAutoCode_btnDeleteClicked(object sender, EventArgs e)
         {
             if (!ForEdit)
             {
@@ -340,7 +340,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 
         }
 
-        void ucAutoCode_btnEditClicked(object o, EventArgs a)
+        void ucAutoCode_btnEditClicked(object sender, EventArgs e)
         {
 
         }
@@ -409,7 +409,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             Recalculate();
         }
 
-        void btnIssueVoucher_Click(object a, EventArgs b)
+        void btnIssueVoucher_Click(object sender, EventArgs e)
         {
             // Voucher actions need a bill that has been saved and loaded. Otherwise they do
             // nothing and show no message.
@@ -433,7 +433,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 
         }
 
-        void btnDeleteVoucher_Click(object a, EventArgs b)
+        void btnDeleteVoucher_Click(object sender, EventArgs e)
         {
             if (this.ForEdit && this.MyObject != null && MyObject.ID > 0)
             {
@@ -459,7 +459,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             }
         }
 
-        void btnViewVoucher_Click(object a, EventArgs b)
+        void btnViewVoucher_Click(object sender, EventArgs e)
         {
 
             if (this.ForEdit && this.MyObject != null && MyObject.ID > 0)
@@ -485,7 +485,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
         /// <summary>
         /// Printing needs a saved bill, because the report is looked up by its ID.
         /// </summary>
-        void btnPrint_Click(object a, EventArgs b)
+        void btnPrint_Click(object sender, EventArgs e)
         {
             if (MyObject == null || MyObject.ID <= 0)
             {
@@ -816,7 +816,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 
 
 
-        void btnAddItem_Click(object a, EventArgs b)
+        void btnAddItem_Click(object sender, EventArgs e)
         {
             if (ucContract.MyContract == null)
             {
@@ -905,7 +905,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 
         }
 
-        void btnAddCoefficient_Click(object a, EventArgs b)
+        void btnAddCoefficient_Click(object sender, EventArgs e)
         {
             if (ucContract.MyContract == null)
             {
@@ -935,7 +935,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             }
         }
 
-        void btnEditCoefficient_Click(object a, EventArgs b)
+        void btnEditCoefficient_Click(object sender, EventArgs e)
         {
             if (lstBillingProperty == null || !lstBillingProperty.Any() || gridCoefficients.CurrentRow() == null)
                 return;
@@ -961,7 +961,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             }
         }
 
-        void btnDeleteCoefficient_Click(object a, EventArgs b)
+        void btnDeleteCoefficient_Click(object sender, EventArgs e)
         {
             if (lstBillingProperty == null || !lstBillingProperty.Any() || gridCoefficients.CurrentRow() == null)
                 return;
@@ -981,7 +981,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
         /// This sets the approval date and the approved status only on the form. The change is
         /// stored in the database only by the next save.
         /// </summary>
-        void btnConfirm_Click(object a, EventArgs b)
+        void btnConfirm_Click(object sender, EventArgs e)
         {
             if (!ForEdit)
                 return;
@@ -999,7 +999,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
         /// Reversing the approval commits in its own transaction before the form is changed. On
         /// failure the date and status are left as they were.
         /// </summary>
-        void btnFinalizeBack_Click(object a, EventArgs b)
+        void btnFinalizeBack_Click(object sender, EventArgs e)
         {
             if (!ForEdit)
                 return;
@@ -1036,7 +1036,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
         /// The transaction commits only when SaveBilling returns true. On a refusal or an exception
         /// it rolls back, and the form stays open so the input can be corrected.
         /// </summary>
-        void btnSave_Click(object a, EventArgs b)
+        void btnSave_Click(object sender, EventArgs e)
         {
             using (HesabdariDBDataContext dbConfig = GetDb())
             {
@@ -1070,7 +1070,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 
         }
 
-        void frmBillingAdd_Load(object a, EventArgs b)
+        void frmBillingAdd_Load(object sender, EventArgs e)
         {
             CheckMahdoodiat();
 
@@ -1088,16 +1088,16 @@ namespace ALSARIA.Trade.Billing.OperationFolder
         /// When closing a new bill that has items, the user confirms the exit: Yes closes and
         /// discards the items, any other answer keeps the form open.
         /// </summary>
-        void frmBillingAdd_FormClosing(object a, FormClosingEventArgs b)
+        void frmBillingAdd_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (lstbillitem != null && lstbillitem.Any() && !forEdit)
                 if (YesNoMessage.ShowMessage("محتویات صورتحساب با پاک خواهد شد" + Environment.NewLine + "آیا عملیات خروج را تائید می کنید؟", "صدور صورتحساب") != DialogResult.Yes)
                 {
-                    b.Cancel = true;
+                    e.Cancel = true;
                 }
         }
 
-        void btnEditItem_Click(object a, EventArgs b)
+        void btnEditItem_Click(object sender, EventArgs e)
         {
             if (!(lstbillitem != null && lstbillitem.Any() && this.gridItems.CurrentRow() != null))
                 return;
@@ -1122,7 +1122,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 
         }
 
-        void btnDeleteItem_Click(object a, EventArgs b)
+        void btnDeleteItem_Click(object sender, EventArgs e)
         {
             if (!(lstbillitem != null && lstbillitem.Any() && this.gridItems.CurrentRow() != null) || gridItems.DataSource == null)
                 return;
@@ -1139,14 +1139,14 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 
         }
 
-        void gridItems_AddGroup(object a, EventArgs b)
+        void gridItems_AddGroup(object sender, EventArgs e)
         {
             if (this.gridItems.CurrentRow() == null)
                 return;
         }
 
 
-        void btnExit_Click(object a, EventArgs b)
+        void btnExit_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
             this.Close();
