@@ -986,10 +986,10 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             if (!ForEdit)
                 return;
 
-            frmStampTarikh frmPayment = new frmStampTarikh(MyObject.ID);
-            if (frmPayment.ShowDialog() == DialogResult.OK)
+            frmStampTarikh frmStamp = new frmStampTarikh(MyObject.ID);
+            if (frmStamp.ShowDialog() == DialogResult.OK)
             {
-                dateConfirm.SetIntegerDate(frmPayment.SelectedDate);
+                dateConfirm.SetIntegerDate(frmStamp.SelectedDate);
                 cmbStatus.SelectedValue = (int)Enums.Enums.BillingMonthlyStateApproved;
                 Changed = true;
             }

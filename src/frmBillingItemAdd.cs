@@ -308,12 +308,12 @@ namespace ALSARIA.Trade.Billing.OperationFolder
         private void iucTafsili_TafsiliChanged()
         {
             if (ForEdit) return;
-            using (var w = Global.GetDB())
+            using (var db = Global.GetDB())
             {
 
                 OtherPropertyBll _PropertyBll = new OtherPropertyBll(CurrentUser, NoeRadifProperties.fCommand);
 
-                var OP = _PropertyBll.GetByTaf_ID(iucTafsili.MyTafsili.ID, w);
+                var OP = _PropertyBll.GetByTaf_ID(iucTafsili.MyTafsili.ID, db);
 
                 if (OP != null && OP.Price > 0)
                 {

@@ -40,9 +40,9 @@ namespace ALSARIA.Trade.Billing.OperationFolder
                 {
                     // Rows are matched with ==, so a row is ticked only when ContractItemsSelector
                     // equality treats the two objects as equal.
-                    var tile = lstAllItems.FirstOrDefault(a => a == m);
-                    if (!ReferenceEquals(tile, null))
-                        tile.Selected = true;
+                    var item = lstAllItems.FirstOrDefault(a => a == m);
+                    if (!ReferenceEquals(item, null))
+                        item.Selected = true;
                     ucGridJanusProperty1.DG.UpdateData();
                 }
             }
@@ -80,7 +80,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
             #endregion
             #region Grid
 
-            var lstEntityForGridTiles = new List<IntializeGrid>
+            var lstColumns = new List<IntializeGrid>
             {
                 new IntializeGrid {NameEnglishCol = "Selected", NameFarsiCol = @"انتخاب", CanEdit = true, ColumnType = JanusColumnType.CheckBox},
                 new IntializeGrid {NameEnglishCol = "Title", NameFarsiCol = @"کالا"},
@@ -90,12 +90,12 @@ namespace ALSARIA.Trade.Billing.OperationFolder
                 new IntializeGrid {NameEnglishCol = "Quantity", NameFarsiCol = @"متراژ"},
                 new IntializeGrid {NameEnglishCol = "Price", NameFarsiCol = @"قیمت هر متر", ColumnFormat = "C0"}
             };
-            foreach (var col in lstEntityForGridTiles)
+            foreach (var col in lstColumns)
             {
                 // Every column gets the same fixed width of 100.
                 col.Width = 100;
             }
-            ucGridJanusProperty1.Initialize(lstEntityForGridTiles);
+            ucGridJanusProperty1.Initialize(lstColumns);
             ucGridJanusProperty1.ShowLblSelectAll = true;
             // The select-all label is shown only here, so the CheckAllChanged handler has a
             // visible control to raise it.
@@ -126,7 +126,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
         /// <summary>
         /// بارگذاری جدول
         /// </summary>
-        private void LoadGrid(int a)
+        private void LoadGrid(int conId)
         {
             var bll = new BillingBll(CurrentUser);
             using (var db = GetDb())
@@ -135,7 +135,7 @@ namespace ALSARIA.Trade.Billing.OperationFolder
                 {
                     // On failure the error is shown and an empty list is bound. The dialog then
                     // opens with no rows instead of throwing out of the constructor.
-                    lstAllItems = bll.GetContractItems(a, db);
+                    lstAllItems = bll.GetContractItems(conId, db);
                 }
                 catch (Exception ex)
                 {
