@@ -644,7 +644,6 @@ namespace ALSARIA.Trade.Billing.OperationFolder
         {
             HesabhayeTafsiliBll tafbll = new HesabhayeTafsiliBll(CurrentUser);
             lstviewbillitem = new List<BillingItemView>();
-            AnbarBll anbarbll = new AnbarBll(CurrentUser);
 
             int rowindex = 1;
 
@@ -695,8 +694,6 @@ namespace ALSARIA.Trade.Billing.OperationFolder
 
         public override bool CheckFormFields()
         {
-            SettingStatic settingst = new SettingStatic();
-
             if (ucFinanceCycle.drp.SelectedValue == null)
             {
                 OkErrorMessage.ShowMessage("دوره مالی تعیین نشده است");

@@ -353,7 +353,6 @@ namespace ALSARIA.Trade.Billing.OperationFolder.ContractCostFolder
 
         public override bool CheckFormFields()
         { 
-            var appsetting = new SettingStatic();
             // Checks run in a fixed order: year, unit, contract, customer, date validity, year
             // match, then items. Only the first failure is reported, and focus moves to that
             // control where one is given.

@@ -443,7 +443,6 @@ namespace ALSARIA.Trade.Billing.OperationFolder.ContractCostFolder
             // Filtering needs the loaded list; before the first load finishes, this is a no-op.
             if (lstBargehTView_Search == null)
                 return;
-            lstSearch = new List<CostBillView>();
             // Works on a copy so the loaded list stays whole and each filter change starts from
             // every row but the hidden ones (status 101).
             lstSearch = lstBargehTView_Search.Where(a => a.Vaziat != 101).ToList();

@@ -31,14 +31,4 @@ namespace ALSARIA.Base.Goods_BLL
             _user = user;
         }
     }
-
-    public class AnbarBll
-    {
-        readonly Karbar _user;
-
-        public AnbarBll(Karbar user)
-        {
-            _user = user;
-        }
-    }
 }
