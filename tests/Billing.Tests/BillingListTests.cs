@@ -16,7 +16,7 @@ using E = ALSARIA.Enums.Enums;
 
 namespace Billing.Tests
 {
-    /// <summary>The billing list (F7) and the printing of bills, driven as the program joins them.</summary>
+    /// <summary>The billing list and the printing of bills, driven as the program joins them.</summary>
     public class BillingListTests : TestBase
     {
         static readonly int Today = PersianNowDate.NowInt();

@@ -19,7 +19,7 @@ using Xunit;
 
 namespace Billing.Tests
 {
-    // Cost bills (issue 5): the list, the bill form and the line dialog, driven as the program joins them.
+    // Cost bills: the list, the bill form and the line dialog, driven as the program joins them.
     public class CostBillTests : TestBase
     {
         static readonly int Y = PersianNowDate.NowInt() / 10000;
